@@ -1,0 +1,7 @@
+namespace ARunGame
+{
+    public interface ICharacHPBarHelper
+    {
+        void SetHPBar(float fValue);
+    }
+}

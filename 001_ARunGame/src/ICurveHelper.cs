@@ -1,0 +1,7 @@
+namespace ARunGame
+{
+    public interface ICurveHelper
+    {
+        void ChangeCurve(float x, float y);
+    }
+}

@@ -1,0 +1,8 @@
+namespace ARunGame
+{
+    public interface IMeshBakerHelper
+    {
+        void OnShowUp();
+        void OnHide();
+    }
+}

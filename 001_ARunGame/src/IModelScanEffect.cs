@@ -1,0 +1,9 @@
+using System;
+
+namespace ARunGame
+{
+    public interface IModelScanEffect
+    {
+        void StartEffect(Action onOver);
+    }
+}

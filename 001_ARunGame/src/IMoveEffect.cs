@@ -1,0 +1,8 @@
+namespace ARunGame
+{
+    public interface IMoveEffect
+    {
+        void EffectStart();
+        void EffectStop();
+    }
+}

@@ -1,0 +1,10 @@
+namespace ARunGame
+{
+    public interface IPlayerInput
+    {
+        bool GetJumpClick();
+        bool GetAttackClick();
+        bool GetJumpDown();
+        float GetXAxis();
+    }
+}

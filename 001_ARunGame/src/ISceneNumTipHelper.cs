@@ -1,0 +1,7 @@
+namespace ARunGame
+{
+    public interface ISceneNumTipHelper
+    {
+        void ChangeNum(ushort num);
+    }
+}

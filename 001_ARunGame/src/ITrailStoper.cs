@@ -1,0 +1,8 @@
+namespace ARunGame
+{
+    public interface ITrailStoper
+    {
+        void StopTrail();
+        void StartTrail();
+    }
+}

@@ -1,0 +1,8 @@
+namespace ARunGame
+{
+    public enum eGameSceneType
+    {
+        eGameSceneType_Normal,
+        eGameSceneType_Infinity,
+    }
+}
