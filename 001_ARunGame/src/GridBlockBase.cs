@@ -1,6 +1,7 @@
 using UnityEngine;
 using DataStruct;
 using Monster;
+using U3DTools.TimerSystem;
 
 namespace ARunGame
 {

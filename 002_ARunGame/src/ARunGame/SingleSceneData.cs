@@ -26,6 +26,10 @@ namespace ARunGame {
 
         public uint ShowPicID; //显示用2d图
 
+        public uint IDTipResource;
+
+        public ushort TipNum;
+
 
         /// <summary>
         /// The assert only reports a bad index; the array access below still throws for

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace ARunGame.CurveSystem
+{
+	public class CurvePoint
+	{
+		public Vector3 position;
+	}
+}

@@ -1,0 +1,64 @@
+namespace ARunGame
+{
+	using UnityEngine;
+
+	/// <summary>
+	/// Count bullets at once, each flying its timer (in milliseconds) to where the runner will be
+	/// by then: in the runner's lane when tracing, else in the monster's. Subclasses spread the
+	/// goals.
+	/// </summary>
+	public abstract class MonsterAttack_MultipleBullet : MonsterAttackBase
+	{
+		private byte m_byCount;
+		private bool m_bIsTrace;
+		private uint m_dwTimer;
+		private uint m_dwAttackModel;
+
+		public void SetCount(byte count)
+		{
+			m_byCount = count;
+		}
+
+		public void SetIsTrace(bool isTrace)
+		{
+			m_bIsTrace = isTrace;
+		}
+
+		public void SetTimer(uint timer)
+		{
+			m_dwTimer = timer;
+		}
+
+		public void SetAttackModel(uint model)
+		{
+			m_dwAttackModel = model;
+		}
+
+		public override void FireAttack(GridTargetAble p, uint attack)
+		{
+			if (m_dwAttackModel != 0) ObjectPoolManager.instance.CacheObject(m_dwAttackModel, 5, 1000, 5, 10000);
+			PlayerControl player = GameManager.instance.playerControl;
+			float time = m_dwTimer * 0.001f;
+			Vector3 start = p.GetLocalAttackerPoint();
+			Vector3 aim = player.GetAttackTargetPos() + new Vector3(0, 0, player.GetRealSpeed() * time);
+			if (!m_bIsTrace) aim.x = start.x;
+			aim.y = p.y;
+			for (int i = 0; i < m_byCount; ++i)
+			{
+				Vector3 goal = GetGoal(start, aim, i, m_byCount);
+				Vector3 flat = goal - start;
+				flat.y = 0;
+				MonsterBullet_Curve bullet = new MonsterBullet_Curve(p.GetTrans(), 0, m_dwAttackModel, 0, p.GetWorldAttackerPoint(),
+				                                                     Quaternion.LookRotation(goal - start).eulerAngles, goal, flat.magnitude / time,
+				                                                     goal.y - start.y, start, p.singleSceneMap.GetCurveSystem());
+				bullet.SetAttack(attack);
+				GameManager.instance.bulletControl.FireMonsterBullet(bullet);
+			}
+		}
+
+		/// <summary>
+		/// The goal of bullet index of count, around the aim.
+		/// </summary>
+		protected abstract Vector3 GetGoal(Vector3 start, Vector3 aim, int index, int count);
+	}
+}

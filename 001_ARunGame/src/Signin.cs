@@ -1,0 +1,6 @@
+namespace ARunGame
+{
+    public class Signin
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataStruct
+{
+    /// <summary>
+    /// Nothing of this namespace is used yet; it exists for the files that import it.
+    /// </summary>
+    internal static class DataStructNamespacePlaceholder
+    {
+    }
+}

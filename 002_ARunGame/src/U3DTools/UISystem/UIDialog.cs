@@ -1,0 +1,6 @@
+namespace U3DTools.UISystem
+{
+    public class UIDialog : UIWidget
+    {
+    }
+}

@@ -1,0 +1,96 @@
+// Stands in for UnityEngine.AnimationCurve: keys sorted by time, evaluated with Unity's cubic Hermite
+// interpolation between neighbouring keys (out tangent of the left key, in tangent of the right key),
+// clamped to the first and last key outside them.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public class AnimationCurve
+	{
+		List<Keyframe> m_lstKeys = new List<Keyframe>();
+
+		public AnimationCurve()
+		{
+		}
+
+		public AnimationCurve(params Keyframe[] keys)
+		{
+			this.keys = keys;
+		}
+
+		public Keyframe[] keys
+		{
+			get { return m_lstKeys.ToArray(); }
+			set
+			{
+				m_lstKeys = new List<Keyframe>(value);
+				m_lstKeys.Sort((a, b) => a.time.CompareTo(b.time));
+			}
+		}
+
+		public int length { get { return m_lstKeys.Count; } }
+
+		public Keyframe this[int index] { get { return m_lstKeys[index]; } }
+
+		public int AddKey(Keyframe key)
+		{
+			if (m_lstKeys.Exists(k => k.time == key.time))
+				return -1;
+			int index = m_lstKeys.FindIndex(k => k.time > key.time);
+			if (index < 0)
+				index = m_lstKeys.Count;
+			m_lstKeys.Insert(index, key);
+			return index;
+		}
+
+		// The new key gets a smooth tangent: the slope between its neighbours (flat at either end).
+		public int AddKey(float time, float value)
+		{
+			int index = AddKey(new Keyframe(time, value));
+			if (index > 0 && index < m_lstKeys.Count - 1)
+			{
+				Keyframe previous = m_lstKeys[index - 1], next = m_lstKeys[index + 1];
+				float slope = (next.value - previous.value) / (next.time - previous.time);
+				m_lstKeys[index] = new Keyframe(time, value, slope, slope);
+			}
+			return index;
+		}
+
+		public float Evaluate(float time)
+		{
+			if (m_lstKeys.Count == 0)
+				return 0f;
+			if (time <= m_lstKeys[0].time)
+				return m_lstKeys[0].value;
+			Keyframe last = m_lstKeys[m_lstKeys.Count - 1];
+			if (time >= last.time)
+				return last.value;
+
+			int right = m_lstKeys.FindIndex(k => k.time > time);
+			Keyframe k0 = m_lstKeys[right - 1], k1 = m_lstKeys[right];
+			if (float.IsInfinity(k0.outTangent) || float.IsInfinity(k1.inTangent))
+				return k0.value;
+
+			float dt = k1.time - k0.time;
+			float t = (time - k0.time) / dt;
+			float t2 = t * t, t3 = t2 * t;
+			return (2f * t3 - 3f * t2 + 1f) * k0.value
+				+ (t3 - 2f * t2 + t) * k0.outTangent * dt
+				+ (-2f * t3 + 3f * t2) * k1.value
+				+ (t3 - t2) * k1.inTangent * dt;
+		}
+
+		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
+		{
+			float slope = (valueEnd - valueStart) / (timeEnd - timeStart);
+			return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, slope), new Keyframe(timeEnd, valueEnd, slope, 0f));
+		}
+
+		public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
+		{
+			return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd));
+		}
+	}
+}

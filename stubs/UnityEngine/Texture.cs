@@ -1,0 +1,9 @@
+// Stands in for UnityEngine.Texture: an image's size (no pixels are kept).
+namespace UnityEngine
+{
+	public class Texture : Object
+	{
+		public virtual int width { get; set; }
+		public virtual int height { get; set; }
+	}
+}
