@@ -28,7 +28,8 @@ public class LuaTests
     {
         LuaState state = LoadData(@"
             function star(id, index)
-                return ARunGame.StaticDataManager.instance.sceneData:GetValue(id):GetStarParam(index)
+                local param = ARunGame.StaticDataManager.instance.sceneData:GetValue(id):GetStarParam(index)
+                return param
             end
             function badStar()
                 return { pcall(star, 1, 5) }

@@ -65,6 +65,8 @@ public class PlayerTests
         byte[] saved = File.ReadAllBytes(s_strSavePath);
 
         Assert.True(player.InitPlayerManager());
+        // Reading the friends saves on each one; the file must stay whole.
+        Assert.Equal(saved, File.ReadAllBytes(s_strSavePath));
 
         Assert.Equal(eSceneType.eSceneType_TwoStars, player.GetSceneState(1));
         Assert.Equal(eSceneType.eSceneType_Pass, player.GetSceneState(2));

@@ -109,6 +109,8 @@ namespace ARunGame
 
         public void SaveFile()
         {
+            if (!m_bInited)
+                return;
             File.WriteAllBytes(SavePath, GetBytes());
         }
 

@@ -33,11 +33,6 @@ namespace UnityEngine
 			States.RemoveAll(state => state.name == name);
 		}
 
-		public int GetClipCount()
-		{
-			return m_lstStates.Count;
-		}
-
 		public AnimationState this[string name]
 		{
 			get { return States.Find(state => state.name == name); }
@@ -83,13 +78,6 @@ namespace UnityEngine
 		public void Stop()
 		{
 			foreach (AnimationState state in States)
-				Stop(state);
-		}
-
-		public void Stop(string name)
-		{
-			AnimationState state = this[name];
-			if (state != null)
 				Stop(state);
 		}
 

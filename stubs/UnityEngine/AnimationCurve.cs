@@ -30,10 +30,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int length { get { return m_lstKeys.Count; } }
-
-		public Keyframe this[int index] { get { return m_lstKeys[index]; } }
-
 		public int AddKey(Keyframe key)
 		{
 			if (m_lstKeys.Exists(k => k.time == key.time))

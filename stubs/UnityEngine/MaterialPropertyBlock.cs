@@ -8,19 +8,11 @@ namespace UnityEngine
 		internal Dictionary<string, float> m_dicFloats = new Dictionary<string, float>();
 		internal Dictionary<string, Color> m_dicColors = new Dictionary<string, Color>();
 
-		public bool isEmpty { get { return m_dicFloats.Count == 0 && m_dicColors.Count == 0; } }
-
 		public void SetFloat(string name, float value) { m_dicFloats[name] = value; }
 		public float GetFloat(string name) { float value; return m_dicFloats.TryGetValue(name, out value) ? value : 0f; }
 
 		public void SetColor(string name, Color value) { m_dicColors[name] = value; }
 		public Color GetColor(string name) { Color value; return m_dicColors.TryGetValue(name, out value) ? value : new Color(0f, 0f, 0f, 0f); }
-
-		public void Clear()
-		{
-			m_dicFloats.Clear();
-			m_dicColors.Clear();
-		}
 
 		internal void CopyFrom(MaterialPropertyBlock source)
 		{

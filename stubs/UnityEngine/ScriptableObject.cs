@@ -1,6 +1,4 @@
 // Stands in for UnityEngine.ScriptableObject: a data asset that lives outside the scene.
-using System;
-
 namespace UnityEngine
 {
 	public class ScriptableObject : Object
@@ -8,11 +6,6 @@ namespace UnityEngine
 		public static T CreateInstance<T>() where T : ScriptableObject, new()
 		{
 			return new T();
-		}
-
-		public static ScriptableObject CreateInstance(Type type)
-		{
-			return (ScriptableObject)Activator.CreateInstance(type);
 		}
 	}
 }

@@ -17,11 +17,6 @@ namespace UnityEngine.Events
 			m_lstListeners.Remove(call);
 		}
 
-		public void RemoveAllListeners()
-		{
-			m_lstListeners.Clear();
-		}
-
 		public void Invoke()
 		{
 			foreach (UnityAction call in m_lstListeners.ToArray())

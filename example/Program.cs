@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using ARunGame;
+using HedgehogTeam.EasyTouch;
+using UnityEngine;
+
+/// <summary>
+/// Starts the game as the Unity player would and prints what a player would see: the logos and the
+/// loading percentage, then the carousel of the main scene, before and after two swipes.
+/// </summary>
+public static class Program
+{
+    private const float FRAME_TIME = 1 / 30f;
+
+    public static void Main()
+    {
+        // A new player each start: the save file goes to a new folder.
+        EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory("ARunGame").FullName;
+        Loading loading = GameHost.Start();
+        string shown = null;
+        while (loading)
+        {
+            EngineHost.RunFrame(FRAME_TIME);
+            string screen = Screen(loading);
+            if (screen != shown && screen != null)
+                Console.WriteLine(screen);
+            shown = screen;
+        }
+
+        Console.WriteLine("Main scene:");
+        PrintCarousel();
+        Swipe(EasyTouch.SwipeDirection.Left);
+        Swipe(EasyTouch.SwipeDirection.Right);
+    }
+
+    private static string Screen(Loading loading)
+    {
+        if (!loading)
+            return null;
+        foreach (var logo in loading.logos)
+        {
+            if (logo.gameObject.activeInHierarchy)
+                return "Logo: " + logo.name;
+        }
+        return loading.mask.activeInHierarchy ? "Loading " + loading.loadingText.text : null;
+    }
+
+    private static void Swipe(EasyTouch.SwipeDirection direction)
+    {
+        Console.WriteLine("Swipe {0}:", direction.ToString().ToLower());
+        EasyTouch.RaiseSwipeEnd(new Gesture { swipe = direction, position = new Vector2(900, 360) });
+        EngineHost.RunFrames(30, FRAME_TIME);
+        PrintCarousel();
+    }
+
+    /// <summary>
+    /// Each pedestal with where it stands and who stands on it; the selected character's lights
+    /// are on.
+    /// </summary>
+    private static void PrintCarousel()
+    {
+        foreach (MainSceneRotateHelper pedestal in GameObject.Find("MainSceneHelper").GetComponent<MainSceneHelper>().positions)
+        {
+            Vector3 position = pedestal.transform.position;
+            CharacterControlHelper character = pedestal.GetComponentInChildren<CharacterControlHelper>();
+            string text = "empty";
+            if (character)
+            {
+                uint id = uint.Parse(character.name.Substring("Character_".Length));
+                text = StaticDataManager.instance.languagesData.GetString(StaticDataManager.instance.charactersData.GetValue(id).Name);
+                if (!PlayerManager.instance.CheckCharacter(id))
+                    text += " (locked)";
+                if (character.SelectedLights[0].activeSelf)
+                    text += " <- selected";
+            }
+            Console.WriteLine("  {0} at ({1:0.0}, {2:0.0}): {3}", pedestal.name, position.x, position.z, text);
+        }
+    }
+}

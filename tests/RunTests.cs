@@ -1,0 +1,184 @@
+using System;
+using ARunGame;
+using U3DTools.LuaManager;
+using U3DTools.UISystem;
+using U3DTools.Utility;
+using UnityEngine;
+using Xunit;
+
+public class RunTests
+{
+	const float FRAME = 0.1f;
+
+	// A booted game with the march-in over: the runner has started on the scene's first map.
+	// The monsters' AI is the test's Lua.
+	static PlayerControl Start(uint sceneID, string monsterAI = "function OnMonsterIdle(monster, ai) end")
+	{
+		GameHost.Boot();
+		EngineHost.RegisterPrefab("Lua/MonsterAI", new TextAsset(monsterAI));
+		Lua.instance.LoadLuaFile("Lua/MonsterAI");
+		GameObject tip = new GameObject("SceneNumTip");
+		tip.AddComponent<SceneNumTipHelper>().txtPro = tip.AddComponent<TMPro.TextMeshPro>();
+		EngineHost.RegisterPrefab("UI/SceneNumTip", tip);
+		if (sceneID == 0) MainScene.instance.StartInfinityGameRun();
+		else MainScene.instance.StartSceneGameRun(sceneID);
+		for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
+		return GameManager.instance.playerControl;
+	}
+
+	static void RunUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 3000 && !done(); ++i) EngineHost.RunFrame(FRAME);
+		Assert.True(done());
+	}
+
+	// Takes every obstacle and standing target off the runner's map.
+	static void ClearTrack()
+	{
+		SingleSceneMap map = GameManager.instance.mapManager.GetCurrentSceneMap();
+		foreach (GridBlockBase block in map.GetBlocks().ToArray())
+			if (block is GridObstacle || block is GridBreakAble) map.RemoveBlock(block);
+	}
+
+	static object Cached(string name)
+	{
+		return UICachedData.instance.GetValue(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetCacheDataID", name)));
+	}
+
+	[Fact]
+	public void EndlessRunEndsOnObstaclesAndIsSettled()
+	{
+		PlayerControl player = Start(0);
+		uint goldBefore = PlayerManager.instance.Gold;
+		// In the right lane only the obstacles hurt (10 of the 100 energy each); the gold there is picked up.
+		InputManager.instance.SetXAxis(1);
+		RunUntil(() => UIManager.instance.LastDialog == ArungameDialogName.NetworkDialog);
+		Assert.Equal(10u, player.InjureCount);
+		Assert.True(player.TotalGainedGold > 0);
+		uint distance = player.GetRunDistance();
+		uint score = player.RunningScore;
+		EngineHost.RunFrames(5, FRAME);
+		Assert.Equal(distance, player.GetRunDistance());
+
+		GameManager.instance.OnGameOver();
+		uint gold = score / 20;
+		Assert.Equal(distance, Cached("RunDistance"));
+		Assert.Equal(score, Cached("BaseScore"));
+		Assert.Equal(gold, Cached("GainedGold"));
+		Assert.Equal(true, Cached("IsBestScore"));
+		Assert.Equal(goldBefore + gold, PlayerManager.instance.Gold);
+		Assert.Equal(score, PlayerManager.instance.HighScore);
+		Assert.Equal(ArungameDialogName.InfinityRunFinish, UIManager.instance.LastDialog);
+	}
+
+	[Fact]
+	public void StarsFollowAnAscendingGoalAndInjuries()
+	{
+		// Scene 2 counts the score against 500, 1000, 2000.
+		PlayerControl player = Start(2);
+		ClearTrack();
+		Assert.Equal(0, GameManager.instance.GetStarCount());
+		Assert.Equal(player.RunningScore / 500f, GameManager.instance.GetStarProgress(), 3);
+		RunUntil(() => { ClearTrack(); return player.RunningScore >= 500; });
+		Assert.Equal(1, GameManager.instance.GetStarCount());
+		Assert.Equal((player.RunningScore - 500) / 500f, GameManager.instance.GetStarProgress(), 3);
+
+		// Scene 3 counts injuries against 3, 1, 0.
+		player = Start(3);
+		int events = 0;
+		UIEventHandle.instance.AddEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetEventHandleID", "OnStarProgressChange")), () => ++events);
+		Assert.Equal(3, GameManager.instance.GetStarCount());
+		Assert.Equal(1f, GameManager.instance.GetStarProgress());
+		player.OnBulletHit(1);
+		Assert.Equal(2, GameManager.instance.GetStarCount());
+		Assert.Equal(0f, GameManager.instance.GetStarProgress());
+		player.OnBulletHit(1);
+		Assert.Equal(1, GameManager.instance.GetStarCount());
+		Assert.Equal(0.5f, GameManager.instance.GetStarProgress());
+		player.OnBulletHit(1);
+		player.OnBulletHit(1);
+		Assert.Equal(0, GameManager.instance.GetStarCount());
+		Assert.Equal(0f, GameManager.instance.GetStarProgress());
+		Assert.Equal(4, events);
+	}
+
+	[Fact]
+	public void StageIsWonByKillingItsBoss()
+	{
+		// Scene 3 counts injuries: on a cleared track it ends with three stars.
+		PlayerControl player = Start(3);
+		uint goldBefore = PlayerManager.instance.Gold;
+		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBossState(); });
+		Assert.Equal(true, Cached("BossHPBarShow"));
+		RunUntil(() => { InputManager.instance.OnAttackClick(); return UIManager.instance.LastDialog == ArungameDialogName.SingleSceneFinish; });
+		Assert.Equal(1u, player.MonsterKillCount);
+		Assert.Equal(0f, Cached("BossHPAmount"));
+		Assert.Equal(eSceneType.eSceneType_ThreeStars, PlayerManager.instance.GetSceneState(3));
+		Assert.Equal(3, Cached("SceneStarCount"));
+		// The scene's gold with its stars' share, and the bonus of the first three-star clear.
+		Assert.Equal(2, ((GameDrop)Cached("GameDrop")).GetDropCount());
+		Assert.Equal(goldBefore + player.RunningScore / 10 + 30 + 100, PlayerManager.instance.Gold);
+
+		MainScene.instance.StartSceneGameRun(3);
+		for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
+		RunUntil(() =>
+		{
+			if (UIManager.instance.LastDialog == ArungameDialogName.SingleSceneFinish) return true;
+			ClearTrack();
+			InputManager.instance.OnAttackClick();
+			return false;
+		});
+		Assert.Equal(1, ((GameDrop)Cached("GameDrop")).GetDropCount());
+	}
+
+	[Fact]
+	public void DeathOffersAReviveAndBuyLifeRunsOn()
+	{
+		PlayerControl player = Start(0);
+		player.OnBulletHit(100);
+		EngineHost.RunFrame(FRAME);
+		Assert.Equal(ArungameDialogName.NetworkDialog, UIManager.instance.LastDialog);
+		uint distance = player.GetRunDistance();
+		EngineHost.RunFrames(10, FRAME);
+		Assert.Equal(distance, player.GetRunDistance());
+
+		GameManager.instance.BuyLife();
+		Assert.Equal(1, player.GetReviveCount());
+		RunUntil(() => { ClearTrack(); return player.GetRunDistance() > distance + 20; });
+		// Revived with full energy.
+		player.OnBulletHit(99);
+		EngineHost.RunFrames(10, FRAME);
+		Assert.True(player.GetRunDistance() > distance + 20);
+		Assert.Equal(0, player.GetRealSpeed() > 0 ? 0 : 1);
+
+		// Dying in a boss fight ends the stage at once.
+		player = Start(2);
+		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBossState(); });
+		player.OnBulletHit(100);
+		EngineHost.RunFrame(FRAME);
+		Assert.Equal(ArungameDialogName.SingleSceneFail, UIManager.instance.LastDialog);
+	}
+
+	[Fact]
+	public void CurveAttackHurtsTheRunnerStandingAtItsGoal()
+	{
+		PlayerControl player = Start(2, @"
+			function OnMonsterIdle(monster, ai)
+				local attack = ARunGame.MonsterAttack_Curve()
+				attack:SetWarningModel(80802)
+				attack:SetAttackModel(80801)
+				attack:SetExplodeModel(80803)
+				local action = ARunGame.MonsterAction_Attack()
+				action:SetMonsterAttack(attack)
+				action:SetAttCoefficient(5000)
+				action:SetDelay(500)
+				action:SetDuration(5000)
+				monster:SetAction(action)
+			end");
+		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Exists(b => b is GridBoss); });
+		player.SetWallFlag(true, true);
+		uint injuries = player.InjureCount;
+		EngineHost.RunFrames(30, FRAME);
+		Assert.Equal(injuries + 1, player.InjureCount);
+	}
+}
