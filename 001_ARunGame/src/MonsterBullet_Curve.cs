@@ -12,7 +12,7 @@ namespace ARunGame
 	public class MonsterBullet_Curve
 	{
 		private const float EXPLODE_TIME = 1f;
-		private const float HIT_RANGE = 1f;
+		private const float HIT_RANGE = 0f;
 		private const float HIT_HEIGHT = 1.5f;
 
 		private uint m_dwWarningModel;
