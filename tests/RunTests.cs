@@ -11,10 +11,11 @@ public class RunTests
 	const float FRAME = 0.1f;
 
 	// A booted game with the march-in over: the runner has started on the scene's first map.
-	// The monsters' AI is the test's Lua.
+	// The maps are drawn from a fixed seed; the monsters' AI is the test's Lua.
 	static PlayerControl Start(uint sceneID, string monsterAI = "function OnMonsterIdle(monster, ai) end")
 	{
 		GameHost.Boot();
+		UnityEngine.Random.InitState(1);
 		EngineHost.RegisterPrefab("Lua/MonsterAI", new TextAsset(monsterAI));
 		Lua.instance.LoadLuaFile("Lua/MonsterAI");
 		GameObject tip = new GameObject("SceneNumTip");
@@ -149,7 +150,7 @@ public class RunTests
 		player.OnBulletHit(99);
 		EngineHost.RunFrames(10, FRAME);
 		Assert.True(player.GetRunDistance() > distance + 20);
-		Assert.Equal(0, player.GetRealSpeed() > 0 ? 0 : 1);
+		Assert.True(player.GetRealSpeed() > 0);
 
 		// Dying in a boss fight ends the stage at once.
 		player = Start(2);

@@ -53,7 +53,7 @@ namespace ARunGame
 			m_cData = data;
 			m_v3LocalPos = localPos;
 			m_fLength = length;
-			Init(ObjectPoolManager.instance.InstantiateObject(resource, singleSceneMap.GetCurveSystem().GetWorldPos(localPos), Vector3.zero, null, true));
+			Init(ObjectPoolManager.instance.InstantiateObject(resource, singleSceneMap.GetCurveSystem().GetWorldPos(localPos), Vector3.zero, null, false));
 		}
 
 		public virtual void Init(GameObject obj)

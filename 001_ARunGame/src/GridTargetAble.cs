@@ -79,7 +79,7 @@ namespace ARunGame
 		protected void PlayEffect(uint effectID, Transform parent)
 		{
 			if (effectID == 0) return;
-			GameObject eff = ObjectPoolManager.instance.InstantiateObject(effectID, parent.position, Vector3.zero, null, true);
+			GameObject eff = ObjectPoolManager.instance.InstantiateObject(effectID, parent.position, Vector3.zero, null, false);
 			Timer.instance.CreateTimer(false).OneShot(EFFECT_TIME, (f) =>
 			{
 				ObjectPoolManager.instance.DestroyObject(eff);

@@ -36,7 +36,6 @@ namespace ARunGame
 
 		public override void FireAttack(GridTargetAble p, uint attack)
 		{
-			if (m_dwAttackModel != 0) ObjectPoolManager.instance.CacheObject(m_dwAttackModel, 5, 1000, 5, 10000);
 			PlayerControl player = GameManager.instance.playerControl;
 			float time = m_dwTimer * 0.001f;
 			Vector3 start = p.GetLocalAttackerPoint();

@@ -12,7 +12,7 @@ namespace ARunGame
 	public class MonsterBullet_Curve
 	{
 		private const float EXPLODE_TIME = 1f;
-		private const float HIT_RANGE = 0f;
+		private const float HIT_RANGE = 1f;
 		private const float HIT_HEIGHT = 1.5f;
 
 		private uint m_dwWarningModel;
@@ -103,7 +103,7 @@ namespace ARunGame
 
 		private static GameObject Spawn(uint model, Vector3 pos, Vector3 euler)
 		{
-			return model == 0 ? null : ObjectPoolManager.instance.InstantiateObject(model, pos, euler, null, true);
+			return model == 0 ? null : ObjectPoolManager.instance.InstantiateObject(model, pos, euler, null, false);
 		}
 
 		private static void Release(GameObject obj)

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using UnityEngine.EventSystems;
 
 namespace UnityEngine
 {
@@ -148,6 +149,24 @@ namespace UnityEngine
 			foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
 				if (behaviour.m_bOnEnabled)
 					behaviour.SendMessageHere("OnMouseUpAsButton");
+		}
+
+		// The event system's pointer events on the UI object under the pointer.
+		public static void PointerDown(GameObject go) => Pointer<IPointerDownHandler>(go, (handler, data) => handler.OnPointerDown(data));
+		public static void PointerUp(GameObject go) => Pointer<IPointerUpHandler>(go, (handler, data) => handler.OnPointerUp(data));
+		public static void PointerEnter(GameObject go) => Pointer<IPointerEnterHandler>(go, (handler, data) => handler.OnPointerEnter(data));
+		public static void PointerExit(GameObject go) => Pointer<IPointerExitHandler>(go, (handler, data) => handler.OnPointerExit(data));
+		public static void PointerClick(GameObject go) => Pointer<IPointerClickHandler>(go, (handler, data) => handler.OnPointerClick(data));
+
+		// As Unity's ExecuteEvents: every handler of the active object, skipping behaviours not active and enabled.
+		static void Pointer<T>(GameObject go, Action<T, PointerEventData> execute)
+		{
+			if (!go.activeInHierarchy)
+				return;
+			var eventData = new PointerEventData { position = Input.mousePosition };
+			foreach (T handler in go.GetComponents<T>())
+				if (!(handler is Behaviour behaviour) || behaviour.isActiveAndEnabled)
+					execute(handler, eventData);
 		}
 
 		// Destroys every object and forgets scenes, prefabs, loaded resources, input and time.
