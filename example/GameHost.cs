@@ -121,8 +121,8 @@ public static class GameHost
 
     /// <summary>
     /// The prefabs the game loads by path: the characters' models (at every quality's path that
-    /// the resource table gives), the portal, the input module and the march-in curves. Other
-    /// resources load as blank placeholders.
+    /// the resource table gives), the portal, the scene-number tip, the input module and the
+    /// march-in curves. Other resources load as blank placeholders.
     /// </summary>
     public static void RegisterPrefabs()
     {
@@ -136,6 +136,10 @@ public static class GameHost
         portal.AddComponent<BoxCollider>();
         NewChild("PortalImage", portal.transform).AddComponent<MeshRenderer>();
         RegisterAtEveryQuality(resources, resources.GetIDByName("Portal"), portal);
+
+        GameObject tip = new GameObject("SceneNumTip");
+        tip.AddComponent<SceneNumTipHelper>().txtPro = tip.AddComponent<TMPro.TextMeshPro>();
+        RegisterAtEveryQuality(resources, resources.GetIDByName("SceneNumTip"), tip);
 
         GameObject inputModule = new GameObject("InputModule_Btn");
         inputModule.AddComponent<JoystickControl>();

@@ -1,6 +1,5 @@
 using System;
 using ARunGame;
-using U3DTools.LuaManager;
 using U3DTools.UISystem;
 using U3DTools.Utility;
 using UnityEngine;
@@ -11,16 +10,11 @@ public class RunTests
 	const float FRAME = 0.1f;
 
 	// A booted game with the march-in over: the runner has started on the scene's first map.
-	// The maps are drawn from a fixed seed; the monsters' AI is the test's Lua.
-	static PlayerControl Start(uint sceneID, string monsterAI = "function OnMonsterIdle(monster, ai) end")
+	// The maps are drawn from a fixed seed.
+	static PlayerControl Start(uint sceneID)
 	{
 		GameHost.Boot();
 		UnityEngine.Random.InitState(1);
-		EngineHost.RegisterPrefab("Lua/MonsterAI", new TextAsset(monsterAI));
-		Lua.instance.LoadLuaFile("Lua/MonsterAI");
-		GameObject tip = new GameObject("SceneNumTip");
-		tip.AddComponent<SceneNumTipHelper>().txtPro = tip.AddComponent<TMPro.TextMeshPro>();
-		EngineHost.RegisterPrefab("UI/SceneNumTip", tip);
 		if (sceneID == 0) MainScene.instance.StartInfinityGameRun();
 		else MainScene.instance.StartSceneGameRun(sceneID);
 		for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
@@ -33,9 +27,10 @@ public class RunTests
 		Assert.True(done());
 	}
 
-	// Takes every obstacle and standing target off the runner's map.
+	// Takes every obstacle and standing target off the runner's map, and the bullets in flight.
 	static void ClearTrack()
 	{
+		GameManager.instance.bulletControl.Dispose();
 		SingleSceneMap map = GameManager.instance.mapManager.GetCurrentSceneMap();
 		foreach (GridBlockBase block in map.GetBlocks().ToArray())
 			if (block is GridObstacle || block is GridBreakAble) map.RemoveBlock(block);
@@ -111,7 +106,15 @@ public class RunTests
 		uint goldBefore = PlayerManager.instance.Gold;
 		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBossState(); });
 		Assert.Equal(true, Cached("BossHPBarShow"));
-		RunUntil(() => { InputManager.instance.OnAttackClick(); return UIManager.instance.LastDialog == ArungameDialogName.SingleSceneFinish; });
+		// The boss's shots are cleared with the track.
+		Func<bool> fightBoss = () =>
+		{
+			if (UIManager.instance.LastDialog == ArungameDialogName.SingleSceneFinish) return true;
+			ClearTrack();
+			InputManager.instance.OnAttackClick();
+			return false;
+		};
+		RunUntil(fightBoss);
 		Assert.Equal(1u, player.MonsterKillCount);
 		Assert.Equal(0f, Cached("BossHPAmount"));
 		Assert.Equal(eSceneType.eSceneType_ThreeStars, PlayerManager.instance.GetSceneState(3));
@@ -122,13 +125,7 @@ public class RunTests
 
 		MainScene.instance.StartSceneGameRun(3);
 		for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
-		RunUntil(() =>
-		{
-			if (UIManager.instance.LastDialog == ArungameDialogName.SingleSceneFinish) return true;
-			ClearTrack();
-			InputManager.instance.OnAttackClick();
-			return false;
-		});
+		RunUntil(fightBoss);
 		Assert.Equal(1, ((GameDrop)Cached("GameDrop")).GetDropCount());
 	}
 
@@ -163,23 +160,58 @@ public class RunTests
 	[Fact]
 	public void CurveAttackHurtsTheRunnerStandingAtItsGoal()
 	{
-		PlayerControl player = Start(2, @"
-			function OnMonsterIdle(monster, ai)
-				local attack = ARunGame.MonsterAttack_Curve()
-				attack:SetWarningModel(80802)
-				attack:SetAttackModel(80801)
-				attack:SetExplodeModel(80803)
-				local action = ARunGame.MonsterAction_Attack()
-				action:SetMonsterAttack(attack)
-				action:SetAttCoefficient(5000)
-				action:SetDelay(500)
-				action:SetDuration(5000)
-				monster:SetAction(action)
-			end");
+		// The boss's AI is the shipped Lua's.
+		PlayerControl player = Start(2);
 		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Exists(b => b is GridBoss); });
 		player.SetWallFlag(true, true);
 		uint injuries = player.InjureCount;
 		EngineHost.RunFrames(30, FRAME);
 		Assert.Equal(injuries + 1, player.InjureCount);
+	}
+
+	static GridBlockBase LastOfRow(uint id)
+	{
+		return GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().FindLast(b => b.Data != null && b.Data.GetKey() == id);
+	}
+
+	[Fact]
+	public void BreakingATriggerBoxClearsItsGroupAndPullsItsGold()
+	{
+		PlayerControl player = Start(0);
+		SingleSceneMap map = GameManager.instance.mapManager.GetCurrentSceneMap();
+		ClearTrack();
+		player.SetWallFlag(true, true);
+		// Set 200: the trigger box (201) ahead in the runner's lane, its group's obstacle (202) and gold (203) aside.
+		map.LaySet(200, player.GetAttackTargetPos().z);
+		GridBlockBase obstacle = LastOfRow(202);
+		GridItem gold = (GridItem)LastOfRow(203);
+		RunUntil(() => { InputManager.instance.OnAttackClick(); return !map.GetBlocks().Contains(obstacle); });
+		Assert.True(gold.GetMagnetState());
+		float distance = Vector3.Distance(gold.GetTrans().position, player.GetPlayerPos());
+		EngineHost.RunFrames(2, FRAME);
+		Assert.True(Vector3.Distance(gold.GetTrans().position, player.GetPlayerPos()) < distance / 2);
+		EngineHost.RunFrames(4, FRAME);
+		Assert.DoesNotContain(gold, map.GetBlocks());
+		Assert.Equal(1u, player.TotalGainedGold);
+	}
+
+	[Fact]
+	public void AGoldComboTurnsSmallGoldBigUntilItBreaks()
+	{
+		PlayerControl player = Start(0);
+		SingleSceneMap map = GameManager.instance.mapManager.GetCurrentSceneMap();
+		float z = player.GetAttackTargetPos().z;
+		map.LaySet(200, z + 40);
+		GridItem small = (GridItem)LastOfRow(203);
+		// Five gold in a row in the runner's lane.
+		for (int i = 0; i < 5; ++i) map.LaySet(300, z + 2 * i);
+		string smallModel = small.GetTrans().name;
+		RunUntil(() => { ClearTrack(); return player.HighestGoldMultiply >= 5; });
+		player.SetWallFlag(true, true);
+		Assert.Equal(eItemType.BigGold, small.ItemType);
+		Assert.Contains("BigGold", small.GetTrans().name);
+		EngineHost.RunFrames(11, FRAME);
+		Assert.Equal(eItemType.SmallGold, small.ItemType);
+		Assert.Equal(smallModel, small.GetTrans().name);
 	}
 }

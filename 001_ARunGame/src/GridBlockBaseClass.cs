@@ -10,7 +10,7 @@ namespace ARunGame
 	{
 		protected GameObject m_objSelf;
 		protected Transform m_transSelf;
-		protected uint resourceID;
+		private uint m_dwResourceID;
 		public SingleSceneMap singleSceneMap;
 		/// <summary>
 		/// Ground height of the grid set the block stands in.
@@ -34,6 +34,19 @@ namespace ARunGame
 			get { return m_cData; }
 		}
 
+		/// <summary>
+		/// The model: a gold item's is its current item type's, the last digit of its row's Type
+		/// replaced; otherwise the one it was built with.
+		/// </summary>
+		protected uint resourceID
+		{
+			get
+			{
+				GridItem item = this as GridItem;
+				return item == null ? m_dwResourceID : singleSceneMap.GetResourceIDByType(m_cData.Type / 10 * 10 + (int)item.ItemType);
+			}
+		}
+
 		public Vector3 LocalPos
 		{
 			get { return m_v3LocalPos; }
@@ -49,7 +62,7 @@ namespace ARunGame
 		/// </summary>
 		public void Build(uint resource, SingleGridObjectSet data, Vector3 localPos, float length)
 		{
-			resourceID = resource;
+			m_dwResourceID = resource;
 			m_cData = data;
 			m_v3LocalPos = localPos;
 			m_fLength = length;

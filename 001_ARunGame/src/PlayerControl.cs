@@ -21,6 +21,10 @@ namespace ARunGame
 		/// Gold picked up within this many seconds of the last keeps the combo going.
 		/// </summary>
 		private const float COMBO_TIME = 1f;
+		/// <summary>
+		/// At this gold multiplier every small gold on the map turns big until the combo breaks.
+		/// </summary>
+		private const uint BIG_GOLD_COMBO = 5;
 		private const uint SMALL_GOLD = 1;
 		private const uint BIG_GOLD = 5;
 		private const uint SCORE_PER_GOLD = 10;
@@ -44,6 +48,7 @@ namespace ARunGame
 		private bool m_bStopped = true;
 		private bool m_bInputEnabled = false;
 		private bool m_bDead = false;
+		private List<GridItem> m_lstComboBigGolds = new List<GridItem>();
 
 		public PlayerControl(GameManager manager, GameObject character, uint characterID)
 		{
@@ -144,6 +149,12 @@ namespace ARunGame
 			float lastZ = m_fRunDistance - map.StartDistance;
 			m_fRunDistance += GetRealSpeed() * deltaTime;
 			m_fComboTimer += deltaTime;
+			if (m_fComboTimer >= COMBO_TIME && m_lstComboBigGolds.Count > 0)
+			{
+				foreach (GridItem gold in m_lstComboBigGolds)
+					if (map.GetBlocks().Contains(gold)) gold.SetToSmallGold();
+				m_lstComboBigGolds.Clear();
+			}
 			float z = m_fRunDistance - map.StartDistance;
 
 			Vector3 pos = CharacterControl.LocalPos;
@@ -168,7 +179,8 @@ namespace ARunGame
 
 		/// <summary>
 		/// Meets what the runner passed this frame in its lane: gold is picked up, an obstacle or
-		/// a standing target hurts unless jumped over, a portal leads on.
+		/// a standing target hurts unless jumped over, a portal leads on. Magnet gold chases the
+		/// runner wherever it is and is picked up when its time is over.
 		/// </summary>
 		private void CheckBlocks(SingleSceneMap map, float lastZ)
 		{
@@ -184,13 +196,23 @@ namespace ARunGame
 					if (lastZ < blockPos.z && pos.z >= blockPos.z) EnterPortal(portal.GetPortal());
 					continue;
 				}
+				GridItem item = block as GridItem;
+				if (item != null && item.GetMagnetState())
+				{
+					item.ChasePlayerCharacter(GetPlayerPos());
+					if (map.IsMagnetOver(item))
+					{
+						GainGold(map, item);
+						map.RemoveBlock(item);
+					}
+					continue;
+				}
 				if (Mathf.Abs(pos.x - blockPos.x) >= HIT_HALF_WIDTH || pos.z < blockPos.z - HIT_HALF_LENGTH
 				    || lastZ > blockPos.z + block.Length + HIT_HALF_LENGTH) continue;
 
-				GridItem item = block as GridItem;
 				if (item != null && pos.y - blockPos.y < PICK_HEIGHT)
 				{
-					GainGold(item);
+					GainGold(map, item);
 					map.RemoveBlock(item);
 					continue;
 				}
@@ -212,7 +234,7 @@ namespace ARunGame
 			m_cManager.PortalEnter(portal.Entrance, target.GetCurveSystem().GetWorldPos(Vector3.zero), target.Branch.SkyboxResourceID);
 		}
 
-		private void GainGold(GridItem item)
+		private void GainGold(SingleSceneMap map, GridItem item)
 		{
 			m_dwGoldMultiply = m_fComboTimer < COMBO_TIME ? m_dwGoldMultiply + 1 : 1;
 			m_fComboTimer = 0;
@@ -220,6 +242,14 @@ namespace ARunGame
 			uint gold = (item.ItemType == eItemType.BigGold ? BIG_GOLD : SMALL_GOLD) * m_dwGoldMultiply;
 			TotalGainedGold += gold;
 			m_dwBonusScore += gold * SCORE_PER_GOLD;
+			if (m_dwGoldMultiply == BIG_GOLD_COMBO)
+			{
+				foreach (GridBlockBase block in map.GetBlocks())
+				{
+					GridItem small = block as GridItem;
+					if (small != null && small.SetToBigGold()) m_lstComboBigGolds.Add(small);
+				}
+			}
 			m_cManager.CallStarUIEvent(eStarCondition.eStarCondition_Gold);
 			m_cManager.CallStarUIEvent(eStarCondition.eStarCondition_ComboCount);
 		}
@@ -241,7 +271,10 @@ namespace ARunGame
 				if (Mathf.Abs(targetPos.x - pos.x) >= ATTACK_HALF_WIDTH || targetPos.z < pos.z || targetPos.z > pos.z + ATTACK_RANGE) continue;
 				if (nearest == null || targetPos.z < nearest.LocalPos.z) nearest = target;
 			}
-			if (nearest == null || !nearest.UnderAttack(m_cCharacter.Attack)) return;
+			if (nearest == null) return;
+			bool killed = nearest.UnderAttack(m_cCharacter.Attack);
+			map.OnTargetHit(nearest);
+			if (!killed) return;
 
 			m_dwBonusScore += SCORE_PER_KILL;
 			if (nearest is GridBoss || nearest.Data.GetAIParam != 0)

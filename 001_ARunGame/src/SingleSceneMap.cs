@@ -28,6 +28,12 @@ namespace ARunGame
 		private const float PLANE_HALF_WIDTH = 1.5f;
 		private const float PLANE_STEP = 0.5f;
 		/// <summary>
+		/// Seconds a triggered gold item takes to reach the runner.
+		/// </summary>
+		private const float MAGNET_TIME = 0.5f;
+		private const int PORTAL_IMAGE_SIZE = 256;
+		private const int PORTAL_IMAGE_DEPTH = 16;
+		/// <summary>
 		/// An exit branch's track lies this far aside.
 		/// </summary>
 		private static readonly Vector3 NEXT_MAP_OFFSET = new Vector3(1000, 0, 0);
@@ -51,6 +57,12 @@ namespace ARunGame
 		private SinglePortal m_cPortal;
 		private GridBoss m_cBoss;
 		private bool m_bBossState = false;
+		private GameObject m_objPortalCamera;
+		/// <summary>
+		/// The HP slices of each trigger breakable already fired.
+		/// </summary>
+		private Dictionary<GridBreakAble, byte> m_dicTriggeredSlices = new Dictionary<GridBreakAble, byte>();
+		private Dictionary<GridItem, float> m_dicMagnetEnds = new Dictionary<GridItem, float>();
 
 		public SingleSceneMap(GameManager manager, uint branchID, Vector3 origin, float startDistance)
 		{
@@ -103,7 +115,7 @@ namespace ARunGame
 
 		/// <summary>
 		/// The ground under a point of the map: its grid set's height, or the top of a plane the
-		/// point is on.
+		/// point is on (its collider's top, else its row's height).
 		/// </summary>
 		public float GetGroundHeight(Vector3 localPos)
 		{
@@ -114,10 +126,39 @@ namespace ARunGame
 				GridPlane plane = m_lstBlocks[i] as GridPlane;
 				if (plane == null) continue;
 				Vector3 pos = plane.LocalPos;
+				if (plane.GetCollider() != null) pos.y = plane.GetCollider().bounds.max.y - m_v3Origin.y;
 				if (Mathf.Abs(localPos.x - pos.x) < PLANE_HALF_WIDTH && localPos.z >= pos.z && localPos.z <= pos.z + plane.Length
 				    && localPos.y >= pos.y - PLANE_STEP && pos.y > ground) ground = pos.y;
 			}
 			return ground;
+		}
+
+		public uint GetResourceIDByType(int type)
+		{
+			return StaticDataManager.instance.gridStylesData.GetResourceIDByType(type, m_cBranch.StyleID);
+		}
+
+		/// <summary>
+		/// After a hit: each HP slice a Trigger breakable newly lost sets the Triggered blocks of
+		/// its group; an obstacle destroys itself, gold is pulled to the runner.
+		/// </summary>
+		public void OnTargetHit(GridTargetAble target)
+		{
+			GridBreakAble breakAble = target as GridBreakAble;
+			if (breakAble == null || breakAble.Data.TriggerObjectType != eTriggerObjectType.eTriggerObjectType_Trigger) return;
+			byte handled;
+			m_dicTriggeredSlices.TryGetValue(breakAble, out handled);
+			byte need = breakAble.GetNeedTriggerCount();
+			m_dicTriggeredSlices[breakAble] = need;
+			for (; handled < need; ++handled) SetTriggered(breakAble.GetGroup());
+		}
+
+		/// <summary>
+		/// Whether a gold item set to magnet has reached the runner.
+		/// </summary>
+		public bool IsMagnetOver(GridItem item)
+		{
+			return Time.time >= m_dicMagnetEnds[item];
 		}
 
 		public void OnUpdate(float runDistance, float runSpeed)
@@ -182,6 +223,7 @@ namespace ARunGame
 		{
 			for (int i = 0; i < m_lstBlocks.Count; ++i) m_lstBlocks[i].Destroy();
 			m_lstBlocks.Clear();
+			if (m_objPortalCamera != null) GameObject.Destroy(m_objPortalCamera);
 		}
 
 		private void AddSet()
@@ -202,6 +244,26 @@ namespace ARunGame
 
 			m_fLeftLength = AddBuildings(m_lstLeftBuildings, -SIDE_X, m_fLeftLength);
 			m_fRightLength = AddBuildings(m_lstRightBuildings, SIDE_X, m_fRightLength);
+		}
+
+		private void SetTriggered(uint group)
+		{
+			for (int i = m_lstBlocks.Count - 1; i >= 0; --i)
+			{
+				GridBlockBase block = m_lstBlocks[i];
+				if (block.Data == null || block.Data.TriggerObjectType != eTriggerObjectType.eTriggerObjectType_Triggered || block.Data.TriggerGroup != group) continue;
+				GridObstacle obstacle = block as GridObstacle;
+				if (obstacle != null)
+				{
+					obstacle.PlaySelfDestruct();
+					RemoveBlock(obstacle);
+				}
+				GridItem item = block as GridItem;
+				if (item == null) continue;
+				item.SetMagnetState(true);
+				item.SetNeedTime(MAGNET_TIME);
+				m_dicMagnetEnds[item] = Time.time + MAGNET_TIME;
+			}
 		}
 
 		private float AddBuildings(List<uint> ids, float x, float length)
@@ -243,6 +305,13 @@ namespace ARunGame
 			m_cPortal = new SinglePortal(m_cLine.GetWorldPos(new Vector3(0, 0, portalZ)),
 			                             new SingleSceneMap(m_cManager, exitID, m_v3Origin + NEXT_MAP_OFFSET, m_fStartDistance + portalZ));
 			gridPortal.SetPortal(m_cPortal);
+
+			// The portal shows the exit map from its start.
+			RenderTexture image = new RenderTexture(PORTAL_IMAGE_SIZE, PORTAL_IMAGE_SIZE, PORTAL_IMAGE_DEPTH);
+			m_objPortalCamera = new GameObject("PortalCamera");
+			m_objPortalCamera.transform.position = m_cPortal.TargetMap.GetCurveSystem().GetWorldPos(Vector3.zero);
+			m_objPortalCamera.AddComponent<Camera>().targetTexture = image;
+			gridPortal.SetPortalImage(image);
 		}
 
 		private SingleGridObjectSet FindEndingRow(eGridObjectType type)
@@ -272,8 +341,7 @@ namespace ARunGame
 			case eGridObjectType.eGridObjectType_Boss: block = new GridBoss(this); break;
 			}
 			block.y = height;
-			uint resource = StaticDataManager.instance.gridStylesData.GetResourceIDByType(row.Type, m_cBranch.StyleID);
-			block.Build(resource, row, new Vector3(row.X, height + row.Y, z + row.Z), row.Length);
+			block.Build(GetResourceIDByType(row.Type), row, new Vector3(row.X, height + row.Y, z + row.Z), row.Length);
 
 			GridItem item = block as GridItem;
 			if (item != null) item.SetItemType(row.Type);

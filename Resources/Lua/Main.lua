@@ -45,6 +45,16 @@ local GUIDE_DIALOGS =
 	[2] = 8,
 }
 
+-- The boss's AI parameter (grid object 401): a curve attack with its warning, bullet and
+-- explosion models, half the boss's attack, after 500 ms, lasting 5000 ms.
+local BOSS_AI = 1
+local CURVE_WARNING_MODEL = 80802
+local CURVE_ATTACK_MODEL = 80801
+local CURVE_EXPLODE_MODEL = 80803
+local CURVE_ATT_COEFFICIENT = 5000
+local CURVE_DELAY = 500
+local CURVE_DURATION = 5000
+
 function main()
 	InitScene()
 end
@@ -118,4 +128,21 @@ end
 function ShowBossHpBar(show)
 	U3DTools.UISystem.UICachedData.instance:SetValue(CACHE_IDS.BossHPBarShow, show)
 	U3DTools.UISystem.UIEventHandle.instance:CallEvent(EVENT_IDS.OnBossHpBarShow)
+end
+
+-- An idle monster with an AI parameter asks for its next action; unknown parameters do nothing.
+function OnMonsterIdle(monster, aiParam)
+	if aiParam ~= BOSS_AI then
+		return
+	end
+	local attack = ARunGame.MonsterAttack_Curve()
+	attack:SetWarningModel(CURVE_WARNING_MODEL)
+	attack:SetAttackModel(CURVE_ATTACK_MODEL)
+	attack:SetExplodeModel(CURVE_EXPLODE_MODEL)
+	local action = ARunGame.MonsterAction_Attack()
+	action:SetMonsterAttack(attack)
+	action:SetAttCoefficient(CURVE_ATT_COEFFICIENT)
+	action:SetDelay(CURVE_DELAY)
+	action:SetDuration(CURVE_DURATION)
+	monster:SetAction(action)
 end

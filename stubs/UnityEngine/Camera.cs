@@ -6,6 +6,7 @@ namespace UnityEngine
 		public float fieldOfView { get; set; } = 60f;
 		public float nearClipPlane { get; set; } = 0.3f;
 		public float farClipPlane { get; set; } = 1000f;
+		public RenderTexture targetTexture { get; set; }
 		public float aspect => Screen.width / (float)Screen.height;
 
 		// The first enabled camera tagged MainCamera, else the first enabled camera.
