@@ -11,7 +11,7 @@ public class BootTests
     [Fact]
     public void Boot_ReachesTheMainSceneWithTheDataCharacters()
     {
-        GameHost.Boot();
+        TestGame.Boot();
 
         Assert.Null(GameObject.Find("Loading"));
         Assert.Equal("100%", GameObject.Find("UIRoot").GetComponentInChildren<Text>(true).text);
@@ -27,7 +27,7 @@ public class BootTests
     [Fact]
     public void SecondLoading_ReloadsWithoutLogos()
     {
-        GameHost.Boot();
+        TestGame.Boot();
         GameObject oldModel = MainScene.instance.GetCharGameObjectControl().GetCharObject(1);
 
         Loading loading = GameHost.BuildBootScene();
@@ -41,7 +41,7 @@ public class BootTests
     [Fact]
     public void RightSwipe_MovesTheSelectionAfter08Seconds()
     {
-        GameHost.Boot();
+        TestGame.Boot();
         // The new player's first character is selected and the place before it is empty, so the
         // carousel is first turned one step the other way.
         EasyTouch.RaiseSwipeEnd(new Gesture { swipe = EasyTouch.SwipeDirection.Left });
@@ -64,7 +64,7 @@ public class BootTests
     [Fact]
     public void ObjectPool_ReusesAReturnedObject()
     {
-        GameHost.ResetGame();
+        TestGame.ResetGame();
         StaticDataManager.instance.Init();
         Transform parent = new GameObject("Parent").transform;
         parent.position = new Vector3(10, 0, 0);
@@ -82,7 +82,7 @@ public class BootTests
     [Fact]
     public void ObjectPool_MakesTheCachedObjectsAFewAFrame()
     {
-        GameHost.ResetGame();
+        TestGame.ResetGame();
         StaticDataManager.instance.Init();
         ObjectPoolManager.instance.SetPreloadPreFrame(2);
         ObjectPoolManager.instance.CacheObject(80619, 5, 20, 5, 10000);
@@ -99,7 +99,7 @@ public class BootTests
     [Fact]
     public void Timer_RunsTheStepsInOrder()
     {
-        GameHost.ResetGame();
+        TestGame.ResetGame();
         List<string> log = new List<string>();
         Timer.instance.CreateTimer()
             .DoDirectly(f => log.Add("direct"))
@@ -116,7 +116,7 @@ public class BootTests
     [Fact]
     public void ClearTimer_KeepsTheTimersMadeNotClearAble()
     {
-        GameHost.ResetGame();
+        TestGame.ResetGame();
         List<string> log = new List<string>();
         Timer.instance.CreateTimer().OneShot(0.5f, f => log.Add("cleared"));
         Timer.instance.CreateTimer(false).OneShot(0.5f, f => log.Add("kept"));

@@ -184,7 +184,7 @@ public class ComponentTests
 	[Fact]
 	public void JoystickControl_KeysAndTiltDriveInputManager()
 	{
-		GameHost.ResetGame();
+		TestGame.ResetGame();
 		GameHost.RegisterPrefabs();
 		InputManager.instance.Init();
 
@@ -241,7 +241,7 @@ public class ComponentTests
 	[Fact]
 	public void CameraQualitySetting_EnablesOnlyTheCurrentQualitysComponents()
 	{
-		GameHost.ResetGame();
+		TestGame.ResetGame();
 		GameObject camera = new GameObject("camera");
 		camera.SetActive(false);
 		CameraQualitySetting setting = camera.AddComponent<CameraQualitySetting>();
@@ -262,7 +262,7 @@ public class ComponentTests
 	[Fact]
 	public void AutoDestoryCacheObject_ReturnsToThePoolAfterValueTime()
 	{
-		GameHost.ResetGame();
+		TestGame.ResetGame();
 		StaticDataManager.instance.Init();
 		GameObject effect = new GameObject("SelfDestruct");
 		effect.AddComponent<AutoDestoryCacheObject>().ValueTime = 0.5f;
@@ -282,7 +282,7 @@ public class ComponentTests
 	[Fact]
 	public void MeshBakerHelper_CombinesShownPartsOnLateUpdate()
 	{
-		GameHost.ResetGame();
+		TestGame.ResetGame();
 		MeshBakerHelper part = NewBakedPart("part", 3), unbatched = NewBakedPart("unbatched", 0);
 		part.OnShowUp();
 		unbatched.OnShowUp();
@@ -303,7 +303,7 @@ public class ComponentTests
 	[Fact]
 	public void SingleMeshBaker_IgnoresRepeatedAddsAndDeletesOfPartsNotYetCombined()
 	{
-		GameHost.ResetGame();
+		TestGame.ResetGame();
 		MeshBakerHelper first = NewBakedPart("first", 5), second = NewBakedPart("second", 5);
 		first.OnShowUp();
 		first.OnShowUp();
@@ -321,7 +321,7 @@ public class ComponentTests
 	[Fact]
 	public void TDHelper_FirstInstanceStartsTheSessionAndAccountSettersWaitForIt()
 	{
-		GameHost.ResetGame();
+		TestGame.ResetGame();
 		TalkingDataGA.Calls.Clear();
 		TDHelper analytics = new GameObject("TDHelper").AddComponent<TDHelper>();
 		analytics.appID = "app";
@@ -340,7 +340,7 @@ public class ComponentTests
 	[Fact]
 	public void TDHelper_ASecondInstanceLeavesWithoutEndingTheSession()
 	{
-		GameHost.ResetGame();
+		TestGame.ResetGame();
 		TDHelper first = new GameObject("TDHelper").AddComponent<TDHelper>();
 		EngineHost.RunFrame(FRAME);
 		TalkingDataGA.Calls.Clear();

@@ -13,7 +13,7 @@ public class RunTests
 	// The maps are drawn from a fixed seed.
 	static PlayerControl Start(uint sceneID)
 	{
-		GameHost.Boot();
+		TestGame.Boot();
 		UnityEngine.Random.InitState(1);
 		if (sceneID == 0) MainScene.instance.StartInfinityGameRun();
 		else MainScene.instance.StartSceneGameRun(sceneID);
