@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using ARunGame;
 using HedgehogTeam.EasyTouch;
 using UnityEngine;
@@ -14,8 +13,6 @@ public static class Program
 
     public static void Main()
     {
-        // A new player each start: the save file goes to a new folder.
-        EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory("ARunGame").FullName;
         Loading loading = GameHost.Start();
         string shown = null;
         while (loading)

@@ -85,8 +85,8 @@ public class StaticDataTests
         Assert.Equal("小红", languages.GetValue(1001).GetString(0));
         Assert.Equal(0, errors);
 
-        // Row 8103 has no English word.
-        Assert.Equal("8103", languages.GetString(8103));
+        // A row without the English word.
+        Assert.Equal("5", new LanguagesData("ID\tcn\ten\n5\ta\n").GetValue(5).GetString(1));
         Assert.Equal(1, errors);
     }
 
