@@ -1,11 +1,10 @@
 using System;
 using ARunGame;
-using HedgehogTeam.EasyTouch;
 using UnityEngine;
 
 /// <summary>
 /// Starts the game as the Unity player would and prints what a player would see: the logos and the
-/// loading percentage, then the carousel of the main scene, before and after two swipes.
+/// loading percentage, then the carousel of the main scene with the selected character.
 /// </summary>
 public static class Program
 {
@@ -26,8 +25,6 @@ public static class Program
 
         Console.WriteLine("Main scene:");
         PrintCarousel();
-        Swipe(EasyTouch.SwipeDirection.Left);
-        Swipe(EasyTouch.SwipeDirection.Right);
     }
 
     private static string Screen(Loading loading)
@@ -40,14 +37,6 @@ public static class Program
                 return "Logo: " + logo.name;
         }
         return loading.mask.activeInHierarchy ? "Loading " + loading.loadingText.text : null;
-    }
-
-    private static void Swipe(EasyTouch.SwipeDirection direction)
-    {
-        Console.WriteLine("Swipe {0}:", direction.ToString().ToLower());
-        EasyTouch.RaiseSwipeEnd(new Gesture { swipe = direction, position = new Vector2(900, 360) });
-        EngineHost.RunFrames(30, FRAME_TIME);
-        PrintCarousel();
     }
 
     /// <summary>

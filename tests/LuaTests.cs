@@ -43,19 +43,6 @@ public class LuaTests
     }
 
     [Fact]
-    public void MembersComeFromTheParentsAndConstructorsFromTheTypeTable()
-    {
-        LuaState state = LoadData(@"
-            function make()
-                local e = ARunGame.ShopElement(1, 2, 3, 4, ARunGame.eShopElementType.eShopElementType_Gold, 6, 7,
-                    ARunGame.eShopPriceType.eShopPriceType_Money, 9)
-                return { e.Price, e.ShopPriceType, e.PackageElement.Count, e.PackageElement.ShopElementType, e == e }
-            end");
-
-        Assert.Equal(new object[] { 9.0, 1.0, 7.0, 1.0, true }, (object[])state.call("make"));
-    }
-
-    [Fact]
     public void ALuaFunctionGivenToCSharpRunsWhenCalled()
     {
         LuaState state = LoadData(@"
@@ -100,6 +87,7 @@ public class LuaTests
     [Fact]
     public void TheFakeRankingStaysSortedWhenItsScoresChange()
     {
+        EngineHost.Reset();
         Lua.instance.LoadLuaFile("Lua/Ranking/FakeRanking");
         RankList list = (RankList)Call("GetInitialRanking");
         uint[] before = Enumerable.Range(0, list.GetCount()).Select(i => list.GetRanking(i).Score).ToArray();

@@ -68,11 +68,6 @@ namespace ARunGame
 			get { return new Vector3(m_fX, m_fY, m_fZ); }
 		}
 
-		public eCharacterControlState State
-		{
-			get { return m_eState; }
-		}
-
 		public void SetPos(Vector3 pos)
 		{
 			m_transCharacter.position = pos;

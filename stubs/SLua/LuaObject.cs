@@ -16,7 +16,7 @@ namespace SLua
     public class LuaObject
     {
         const string Bootstrap = @"
-local gc, eq = ...
+local gc = ...
 local slua = { types = {} }
 local types = slua.types
 
@@ -75,7 +75,7 @@ local function set(p, o, k, v)
 end
 
 function slua.createtype(info, name, con, ...)
-    local mt = { __name = name, __gc = gc, __eq = eq, members = info.members, bases = { ... } }
+    local mt = { __name = name, __gc = gc, members = info.members, bases = { ... } }
     mt.__index = function(o, k)
         local m = find(mt, k)
         if type(m) == 'table' then return get(m, o) end
@@ -109,15 +109,13 @@ return slua
         // Native code keeps only function pointers: the delegates behind them must stay reachable.
         static readonly List<LuaFunction> s_lstAlive = new List<LuaFunction>();
         static readonly LuaFunction s_collect = CollectObject;
-        static readonly LuaFunction s_equal = EqualObjects;
 
         internal static void init(KeraLua.Lua lua)
         {
             if (lua.LoadString(Bootstrap, "=SLua") != LuaStatus.OK)
                 throw new Exception(lua.ToString(-1, false));
             lua.PushCFunction(s_collect);
-            lua.PushCFunction(s_equal);
-            call(lua, 2, 1);
+            call(lua, 1, 1);
             lua.SetField((int)LuaRegistry.Index, "SLua");
         }
 
@@ -166,13 +164,6 @@ return slua
         {
             GCHandle.FromIntPtr(Marshal.ReadIntPtr(lua_touserdata(l, 1))).Free();
             return 0;
-        }
-
-        static int EqualObjects(IntPtr l)
-        {
-            KeraLua.Lua lua = KeraLua.Lua.FromIntPtr(l);
-            lua.PushBoolean(Equals(ReadObject(lua, 1), ReadObject(lua, 2)));
-            return 1;
         }
 
         static object ReadObject(KeraLua.Lua lua, int index)
@@ -271,7 +262,9 @@ return slua
                 string[] names = { "x", "y", "z" };
                 for (int i = 0; i < 3; ++i)
                 {
-                    lua.GetField(p, names[i]);
+                    // Raw reads: a metamethod's error would jump across this C# frame.
+                    lua.PushString(names[i]);
+                    lua.RawGet(p);
                     xyz[i] = (float)lua.ToNumber(-1);
                     lua.Pop(1);
                 }

@@ -24,13 +24,6 @@ namespace U3DTools.UISystem
             m_dicEvents[eventID] = current + handler;
         }
 
-        public void RemoveEvent(uint eventID, Action handler)
-        {
-            Action current;
-            if (m_dicEvents.TryGetValue(eventID, out current))
-                m_dicEvents[eventID] = current - handler;
-        }
-
         public void CallEvent(uint eventID)
         {
             Action handler;
