@@ -27,12 +27,9 @@ namespace HedgehogTeam.EasyTouch
 		public static event SwipeHandler On_Swipe;
 		public static event SwipeEndHandler On_SwipeEnd;
 
-		// Whether gestures that start over UI are also reported (true) or skipped.
-		public static bool uiDetectionEnabled { get; private set; } = true;
-
+		// Whether gestures that start over UI are also reported; the host raises only the gestures it means.
 		public static void SetEnableUIDetection(bool enable)
 		{
-			uiDetectionEnabled = enable;
 		}
 
 		// For hosts and tests: report a swipe in progress / a finished swipe.

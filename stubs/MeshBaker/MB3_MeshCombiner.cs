@@ -12,7 +12,6 @@ namespace DigitalOpus.MB.Core
 		List<GameObject> m_lstCombined = new List<GameObject>();
 
 		public virtual MB_RenderType renderType { get; set; }
-		public int updateCount { get; private set; }
 		public int applyCount { get; private set; }
 
 		public List<GameObject> GetObjectsInCombined()
@@ -69,7 +68,6 @@ namespace DigitalOpus.MB.Core
 					return false;
 				}
 			}
-			updateCount++;
 			return true;
 		}
 

@@ -1,17 +1,13 @@
 // Stands in for UnityEngine.UI.Extensions.HorizontalScrollSnap (a paged horizontal scroll view):
-// InitData lays the pages out again; it counts the pages (the children of the content).
+// InitData would lay the pages out again; nothing is drawn.
 using UnityEngine;
 
 namespace UnityEngine.UI.Extensions
 {
 	public class HorizontalScrollSnap : MonoBehaviour
 	{
-		public Transform content;
-		public int pageCount { get; private set; }
-
 		public void InitData()
 		{
-			pageCount = content != null ? content.childCount : 0;
 		}
 	}
 }

@@ -30,30 +30,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int AddKey(Keyframe key)
-		{
-			if (m_lstKeys.Exists(k => k.time == key.time))
-				return -1;
-			int index = m_lstKeys.FindIndex(k => k.time > key.time);
-			if (index < 0)
-				index = m_lstKeys.Count;
-			m_lstKeys.Insert(index, key);
-			return index;
-		}
-
-		// The new key gets a smooth tangent: the slope between its neighbours (flat at either end).
-		public int AddKey(float time, float value)
-		{
-			int index = AddKey(new Keyframe(time, value));
-			if (index > 0 && index < m_lstKeys.Count - 1)
-			{
-				Keyframe previous = m_lstKeys[index - 1], next = m_lstKeys[index + 1];
-				float slope = (next.value - previous.value) / (next.time - previous.time);
-				m_lstKeys[index] = new Keyframe(time, value, slope, slope);
-			}
-			return index;
-		}
-
 		public float Evaluate(float time)
 		{
 			if (m_lstKeys.Count == 0)
@@ -82,11 +58,6 @@ namespace UnityEngine
 		{
 			float slope = (valueEnd - valueStart) / (timeEnd - timeStart);
 			return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, slope), new Keyframe(timeEnd, valueEnd, slope, 0f));
-		}
-
-		public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-		{
-			return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd));
 		}
 	}
 }

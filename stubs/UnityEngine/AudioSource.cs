@@ -9,10 +9,6 @@ namespace UnityEngine
 
 		public AudioClip clip { get; set; }
 		public bool loop { get; set; }
-		public float volume { get; set; } = 1f;
-
-		// The clips started by PlayOneShot, most recent last.
-		public System.Collections.Generic.List<AudioClip> oneShots { get; } = new System.Collections.Generic.List<AudioClip>();
 
 		public bool isPlaying
 		{
@@ -37,7 +33,6 @@ namespace UnityEngine
 
 		public void PlayOneShot(AudioClip clip, float volumeScale = 1f)
 		{
-			oneShots.Add(clip);
 		}
 	}
 }

@@ -5,7 +5,6 @@ namespace UnityEngine
 	{
 		public float fieldOfView { get; set; } = 60f;
 		public float nearClipPlane { get; set; } = 0.3f;
-		public float farClipPlane { get; set; } = 1000f;
 		public RenderTexture targetTexture { get; set; }
 		public float aspect => Screen.width / (float)Screen.height;
 
@@ -14,17 +13,12 @@ namespace UnityEngine
 		{
 			get
 			{
-				Camera first = null;
 				foreach (GameObject go in EngineHost.s_lstGameObjects)
 					if (go.activeInHierarchy)
 						foreach (Camera camera in go.GetComponents<Camera>())
-							if (camera.enabled)
-							{
-								if (go.CompareTag("MainCamera"))
-									return camera;
-								first = first ?? camera;
-							}
-				return first;
+							if (camera.enabled && go.CompareTag("MainCamera"))
+								return camera;
+				return null;
 			}
 		}
 

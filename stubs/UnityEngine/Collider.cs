@@ -4,7 +4,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
 
 		internal virtual Vector3 LocalCenter => Vector3.zero;
 		internal virtual Vector3 LocalSize => Vector3.one;

@@ -6,18 +6,9 @@ namespace UnityEngine
 	public class Debug
 	{
 		public static void Log(object message) => Write(LogType.Log, message, "");
-		public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
 		public static void LogWarning(object message) => Write(LogType.Warning, message, "");
-		public static void LogWarningFormat(string format, params object[] args) => LogWarning(string.Format(format, args));
 		public static void LogError(object message) => Write(LogType.Error, message, Environment.StackTrace);
-		public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
 		public static void LogException(Exception exception) => Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "");
-
-		public static void Assert(bool condition)
-		{
-			if (!condition)
-				Write(LogType.Assert, "Assertion failed", Environment.StackTrace);
-		}
 
 		public static void AssertFormat(bool condition, string format, params object[] args)
 		{

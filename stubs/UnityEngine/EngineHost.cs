@@ -123,6 +123,7 @@ namespace UnityEngine
 				go.ForHierarchy(member =>
 				{
 					s_lstGameObjects.Remove(member);
+					member.m_bAsset = true;
 					foreach (Component component in member.m_lstComponents)
 						if (component is MonoBehaviour behaviour)
 						{
@@ -131,7 +132,6 @@ namespace UnityEngine
 						}
 				});
 				go.transform.Attach(null);
-				go.m_bAsset = true;
 			}
 			s_dicPrefabs[path] = asset;
 			foreach (string key in new List<string>(Resources.s_dicLoaded.Keys))

@@ -154,15 +154,6 @@ namespace UnityEngine
 				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
 		}
 
-		public void SendMessage(string methodName)
-		{
-			bool received = false;
-			foreach (MonoBehaviour behaviour in GetComponents<MonoBehaviour>())
-				received |= behaviour.SendMessageHere(methodName);
-			if (!received)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-
 		// Copies this hierarchy outside the scene, without life cycle; map takes every original object to its copy.
 		internal GameObject CloneHierarchy(Dictionary<Object, Object> map)
 		{

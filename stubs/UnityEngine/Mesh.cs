@@ -31,7 +31,6 @@ namespace UnityEngine
 			return new Mesh(this);
 		}
 
-		public int vertexCount { get { return m_arrVertices.Length; } }
 
 		public Vector3[] vertices
 		{

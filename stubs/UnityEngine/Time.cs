@@ -7,7 +7,6 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float unscaledTime { get; internal set; }
 		public static float unscaledDeltaTime { get; internal set; }
-		public static float realtimeSinceStartup => unscaledTime;
 		public static int frameCount { get; internal set; }
 		public static float timeScale { get; set; } = 1f;
 

@@ -12,11 +12,6 @@ namespace UnityEngine.Events
 			m_lstListeners.Add(call);
 		}
 
-		public void RemoveListener(UnityAction call)
-		{
-			m_lstListeners.Remove(call);
-		}
-
 		public void Invoke()
 		{
 			foreach (UnityAction call in m_lstListeners.ToArray())

@@ -3,18 +3,9 @@ namespace UnityEngine.UI
 {
 	public class Image : MaskableGraphic
 	{
-		public enum Type
-		{
-			Simple = 0,
-			Sliced = 1,
-			Tiled = 2,
-			Filled = 3
-		}
-
 		float m_fFillAmount = 1f;
 
 		public Sprite sprite { get; set; }
-		public Type type { get; set; }
 
 		public float fillAmount
 		{
