@@ -71,6 +71,7 @@ public static class GameHost
             pedestal.transform.position = PlacePoint(i, CAROUSEL_RADIUS);
             pedestal.transform.rotation = Quaternion.Euler(270, 0, 0);
             pedestal.glowEffect = NewChild("Glow", pedestal.transform);
+            pedestal.glowEffect.SetActive(false);
             pedestal.forwardLines = new BezierLine[] { NewLine(i, i + 1) };
             pedestal.backwardLines = new BezierLine[] { NewLine(i, i - 1) };
             mainHelper.positions[i] = pedestal;
@@ -83,8 +84,8 @@ public static class GameHost
 
     /// <summary>
     /// The prefabs the game loads by path: the characters' models (at every quality's path that
-    /// the resource table gives), the portal, the scene-number tip, the input module and the
-    /// march-in curves. Other resources load as blank placeholders.
+    /// the resource table gives), the portal, the plane, the scene-number tip, the input module
+    /// and the march-in curves. Other resources load as blank placeholders.
     /// </summary>
     public static void RegisterPrefabs()
     {
@@ -98,6 +99,15 @@ public static class GameHost
         portal.AddComponent<BoxCollider>();
         NewChild("PortalImage", portal.transform).AddComponent<MeshRenderer>();
         RegisterAtEveryQuality(resources, resources.GetIDByName("Portal"), portal);
+
+        // A platform 0.5 high over its row's height, 3 wide and 4 long from its place on.
+        GameObject plane = new GameObject("Plane");
+        GameObject body = NewChild("PlaneBody", plane.transform);
+        body.tag = "Plane";
+        BoxCollider collider = body.AddComponent<BoxCollider>();
+        collider.center = new Vector3(0, 0.25f, 2);
+        collider.size = new Vector3(3, 0.5f, 4);
+        RegisterAtEveryQuality(resources, resources.GetIDByName("Plane"), plane);
 
         GameObject tip = new GameObject("SceneNumTip");
         tip.AddComponent<SceneNumTipHelper>().txtPro = tip.AddComponent<TMPro.TextMeshPro>();
@@ -127,7 +137,7 @@ public static class GameHost
     {
         GameObject model = new GameObject("CharacterModel_" + id);
         Animation animation = model.AddComponent<Animation>();
-        foreach (string clip in new string[] { "Idle", "Idle_Stand", "UIStand", "StartRun", "ReadyRun" })
+        foreach (string clip in new string[] { "Idle", "Idle_Stand", "UIStand", "StartRun", "ReadyRun", "Run", "Jump", "Death" })
             animation.AddClip(clip, 1f);
         MeshRenderer body = NewChild("Body", model.transform).AddComponent<MeshRenderer>();
         body.sharedMaterial = new Material();

@@ -22,6 +22,33 @@ public class BootTests
         // Lua's main added the characters to the main scene.
         foreach (uint id in StaticDataManager.instance.charactersData.GetIDs())
             Assert.NotNull(MainScene.instance.GetCharGameObjectControl().GetCharObject(id).GetComponentInParent<MainSceneRotateHelper>());
+        // Only the selected character's pedestal glows.
+        Assert.Single(GameObject.Find("MainSceneHelper").GetComponent<MainSceneHelper>().positions, p => p.glowEffect.activeSelf);
+    }
+
+    [Fact]
+    public void ExtraViewShowsTheCharacterAndCheckCanStartNeedsItOwned()
+    {
+        TestGame.Boot();
+        MainScene scene = MainScene.instance;
+        Transform model = scene.GetCharGameObjectControl().GetCharObject(1).transform;
+        Vector3 place = model.position;
+        scene.SetCharacterToExtraPostion(0);
+        Assert.Equal(GameObject.Find("ExtraModelPosition").transform.position, model.position);
+        Quaternion turned = model.rotation;
+        scene.OnCharacterRotate(40);
+        Assert.Equal(20f, Quaternion.Angle(turned, model.rotation), 3);
+        scene.ShowClickAnimation();
+        Assert.True(scene.GetCharGameObjectControl().GetAnimation(1).IsPlaying("UIStand"));
+        scene.ResetCharacterPostion(0);
+        Assert.Equal(place, model.position);
+        Assert.Equal(turned, model.rotation);
+
+        // The owned first character can start; the next one is locked.
+        Assert.True(scene.CheckCanStart());
+        scene.MoveBackward();
+        EngineHost.RunFrames(20, 0.05f);
+        Assert.False(scene.CheckCanStart());
     }
 
     [Fact]
@@ -29,13 +56,20 @@ public class BootTests
     {
         TestGame.Boot();
         GameObject oldModel = MainScene.instance.GetCharGameObjectControl().GetCharObject(1);
+        // Pooled objects are kept across scenes: only disposing the pools removes them.
+        GameObject pooled = ObjectPoolManager.instance.InstantiateObject(80619, Vector3.zero, Vector3.zero, null, false);
+        ObjectPoolManager.instance.DestroyObject(pooled);
 
         Loading loading = GameHost.BuildBootScene();
         EngineHost.RunFrames(20, 1 / 30f);
         Assert.False(loading);
         Assert.False(oldModel);
+        Assert.False(pooled);
         Assert.True(MainScene.instance.GetCharGameObjectControl().GetCharObject(1));
         Assert.Equal(5 * ObjectPoolManager.instance.GetPoolCount(), ObjectPoolManager.instance.GetTotalItemCount());
+        // A new main scene holds the data's characters once, so the place before the first is empty.
+        MainScene.instance.MoveForward();
+        Assert.False(MainScene.instance.GetMoving());
     }
 
     [Fact]

@@ -1,8 +1,10 @@
 using System;
 using ARunGame;
+using U3DTools.Assets;
 using U3DTools.UISystem;
 using U3DTools.Utility;
 using UnityEngine;
+using VacuumShaders.CurvedWorld;
 using Xunit;
 
 public class RunTests
@@ -65,6 +67,11 @@ public class RunTests
 		Assert.Equal(goldBefore + gold, PlayerManager.instance.Gold);
 		Assert.Equal(score, PlayerManager.instance.HighScore);
 		Assert.Equal(ArungameDialogName.InfinityRunFinish, UIManager.instance.LastDialog);
+
+		// Back in the main scene the runner stands on its lit pedestal again.
+		Transform character = MainScene.instance.GetCharGameObjectControl().GetCharObject(PlayerManager.instance.SelectedChatacter).transform;
+		Assert.True(character.parent.GetComponent<MainSceneRotateHelper>().glowEffect.activeSelf);
+		Assert.Equal(Vector3.zero, character.localPosition);
 	}
 
 	[Fact]
@@ -167,6 +174,44 @@ public class RunTests
 		uint injuries = player.InjureCount;
 		EngineHost.RunFrames(30, FRAME);
 		Assert.Equal(injuries + 1, player.InjureCount);
+	}
+
+	[Fact]
+	public void AStageGuidesPausesAndLeadsThroughItsPortal()
+	{
+		// Scene 1: Main.lua's guide 2 (dialog 8) at distance 30; branch 1 (bend 10, 0) ends in a
+		// portal to branch 4 (bend 5, 5).
+		PlayerControl player = Start(1);
+		CurvedWorld_Controller curve = GameObject.Find("CurveControl").GetComponent<CurvedWorld_Controller>();
+		Assert.Equal(new Vector3(10, 0, 0), curve.GetBend());
+		RunUntil(() => { ClearTrack(); return UIManager.instance.LastDialog == 8; });
+		Assert.Equal(30u, player.GetRunDistance());
+
+		GameManager.instance.PauseGame();
+		EngineHost.RunFrames(5, FRAME);
+		Assert.Equal(30u, player.GetRunDistance());
+		GameManager.instance.ResumeGame();
+		EngineHost.RunFrame(FRAME);
+		Assert.Equal(31u, player.GetRunDistance());
+
+		// Jumped onto a platform 4 ahead (set 100's last row, laid until drawn), the runner
+		// stands on its collider's top.
+		SingleSceneMap first = GameManager.instance.mapManager.GetCurrentSceneMap();
+		GridPlane plane;
+		do first.LaySet(100, player.CharacterControl.LocalPos.z - 21); while ((plane = first.GetBlocks()[^1] as GridPlane) == null);
+		InputManager.instance.OnJumpClick();
+		for (int i = 0; i < 7; ++i) { ClearTrack(); EngineHost.RunFrame(FRAME); }
+		Assert.Equal(plane.GetCollider().bounds.max.y, player.GetPlayerPos().y, 3);
+		Assert.True(MainScene.instance.GetCharGameObjectControl().GetAnimation(1).IsPlaying("Run"));
+
+		Skybox sky = GameObject.Find("MainCamera").GetComponent<Skybox>();
+		sky.material = null;
+		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap() != first; });
+		SingleSceneMap exit = GameManager.instance.mapManager.GetCurrentSceneMap();
+		Assert.Same(first.GetPortal().TargetMap, exit);
+		Assert.Equal(MainScene.START_POS.x + 1000, player.GetPlayerPos().x, 3);
+		Assert.Same(AssetsManager.instance.LoadAsset<Material>(exit.Branch.SkyboxResourceID), sky.material);
+		Assert.Equal(new Vector3(5, 5, 0), curve.GetBend());
 	}
 
 	static GridBlockBase LastOfRow(uint id)
