@@ -12,6 +12,8 @@ namespace UnityEngine
 		internal bool m_bDone;
 		readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
 		YieldInstruction m_wait;
+		// The coroutine that yielded this one: Unity resumes it in the frame this one ends.
+		Coroutine m_waiter;
 		int m_iResumeFrame;
 		float m_fResumeTime;
 
@@ -54,7 +56,11 @@ namespace UnityEngine
 				if (current is IEnumerator nested)
 					m_stack.Push(nested);
 				else if (current is Coroutine || current is AsyncOperation)
+				{
 					m_wait = (YieldInstruction)current;
+					if (current is Coroutine yielded)
+						yielded.m_waiter = this;
+				}
 				else
 				{
 					// null and anything else resume next frame; WaitForSeconds once its time has passed too.
@@ -63,6 +69,8 @@ namespace UnityEngine
 						m_fResumeTime = Time.time + seconds.m_fSeconds;
 				}
 			}
+			if (m_waiter != null)
+				m_waiter.Step();
 		}
 	}
 }
