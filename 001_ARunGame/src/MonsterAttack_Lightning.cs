@@ -29,17 +29,8 @@ namespace ARunGame
 
 		public override void FireAttack(GridTargetAble p, uint attack)
 		{
-			PlayerControl player = GameManager.instance.playerControl;
 			float time = m_dwWarningTimer * 0.001f;
-			Vector3 start = p.GetLocalAttackerPoint();
-			Vector3 goal = player.GetAttackTargetPos() + new Vector3(0, 0, player.GetRealSpeed() * time);
-			goal.y = p.y;
-			Vector3 flat = goal - start;
-			flat.y = 0;
-			MonsterBullet_Curve bullet = new MonsterBullet_Curve(p.GetTrans(), m_dwWarningModel, 0, m_dwExplodeModel, p.GetWorldAttackerPoint(), Vector3.zero,
-			                                                     goal, flat.magnitude / time, goal.y - start.y, start, p.singleSceneMap.GetCurveSystem());
-			bullet.SetAttack(attack);
-			GameManager.instance.bulletControl.FireMonsterBullet(bullet);
+			FireBullet(p, m_dwWarningModel, 0, m_dwExplodeModel, Vector3.zero, GetAim(p, time), time, attack);
 		}
 	}
 }

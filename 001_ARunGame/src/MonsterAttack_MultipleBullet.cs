@@ -36,22 +36,14 @@ namespace ARunGame
 
 		public override void FireAttack(GridTargetAble p, uint attack)
 		{
-			PlayerControl player = GameManager.instance.playerControl;
 			float time = m_dwTimer * 0.001f;
 			Vector3 start = p.GetLocalAttackerPoint();
-			Vector3 aim = player.GetAttackTargetPos() + new Vector3(0, 0, player.GetRealSpeed() * time);
+			Vector3 aim = GetAim(p, time);
 			if (!m_bIsTrace) aim.x = start.x;
-			aim.y = p.y;
 			for (int i = 0; i < m_byCount; ++i)
 			{
 				Vector3 goal = GetGoal(start, aim, i, m_byCount);
-				Vector3 flat = goal - start;
-				flat.y = 0;
-				MonsterBullet_Curve bullet = new MonsterBullet_Curve(p.GetTrans(), 0, m_dwAttackModel, 0, p.GetWorldAttackerPoint(),
-				                                                     Quaternion.LookRotation(goal - start).eulerAngles, goal, flat.magnitude / time,
-				                                                     goal.y - start.y, start, p.singleSceneMap.GetCurveSystem());
-				bullet.SetAttack(attack);
-				GameManager.instance.bulletControl.FireMonsterBullet(bullet);
+				FireBullet(p, 0, m_dwAttackModel, 0, Quaternion.LookRotation(goal - start).eulerAngles, goal, time, attack);
 			}
 		}
 
