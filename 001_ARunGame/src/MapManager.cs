@@ -19,6 +19,8 @@ namespace ARunGame
 		public void InitFirstMap(float runSpeed)
 		{
 			EnterMap(new SingleSceneMap(m_cManager, m_dwSceneID, MainScene.START_POS, 0));
+			// A later map's skybox is set by GameManager.PortalEnter.
+			m_cManager.ChangeMainCameraSkyBox(m_cCurrentMap.Branch.SkyboxResourceID);
 			m_cCurrentMap.OnUpdate(0, runSpeed);
 		}
 
@@ -50,7 +52,6 @@ namespace ARunGame
 		{
 			m_cCurrentMap = map;
 			m_cManager.GetCurveHelper().ChangeCurve(map.Branch.CurveX, map.Branch.CurveY);
-			m_cManager.ChangeMainCameraSkyBox(map.Branch.SkyboxResourceID);
 		}
 	}
 }
