@@ -58,6 +58,7 @@ public static class GameHost
         cameras.SceneCamera.transform.position = new Vector3(0, 2, -6);
         cameras.SceneCameraLookAt = new GameObject("SceneCameraLookAt");
         cameras.MainCamera = NewCamera("MainCamera", false);
+        cameras.MainCamera.tag = "MainCamera";
         cameras.RenderCamera = NewCamera("RenderCamera", false);
 
         GameObject curveControl = new GameObject("CurveControl");
@@ -84,8 +85,8 @@ public static class GameHost
 
     /// <summary>
     /// The prefabs the game loads by path: the characters' models (at every quality's path that
-    /// the resource table gives), the portal, the plane, the scene-number tip, the input module
-    /// and the march-in curves. Other resources load as blank placeholders.
+    /// the resource table gives), the portal, the plane, the scene-number tip, the input module,
+    /// the march-in curves and the ghosts' material. Other resources load as blank placeholders.
     /// </summary>
     public static void RegisterPrefabs()
     {
@@ -118,6 +119,7 @@ public static class GameHost
         EngineHost.RegisterPrefab("InputModule/InputModule_Btn", inputModule);
 
         EngineHost.RegisterPrefab("MarchInAnimation", NewMarchInAnimation());
+        EngineHost.RegisterPrefab("Track/ghostMaterial", new Material());
     }
 
     private static void RegisterAtEveryQuality(ResourcesData resources, uint id, GameObject prefab)
@@ -149,6 +151,8 @@ public static class GameHost
         helper.EntityModels = new GameObject[] { body.gameObject };
         helper.OpenModels = new GameObject[] { NewChild("OpenModel", model.transform) };
         helper.ShowModels = new GameObject[] { NewChild("ShowModel", model.transform) };
+        helper.OpenModels[0].SetActive(false);
+        helper.ShowModels[0].SetActive(false);
         helper.EquipModels = new GameObject[] { NewChild("Equipment", model.transform) };
         helper.showDuration = 2f;
         helper.openEffectDuration = 1f;

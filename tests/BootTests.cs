@@ -32,8 +32,12 @@ public class BootTests
         TestGame.Boot();
         MainScene scene = MainScene.instance;
         Transform model = scene.GetCharGameObjectControl().GetCharObject(1).transform;
+        CharacterControlHelper helper = scene.GetCharGameObjectControl().GetCharHelper(1);
         Vector3 place = model.position;
+        // The show and open models stay hidden on the carousel; the extra view shows the show model.
+        Assert.False(helper.ShowModels[0].activeSelf || helper.OpenModels[0].activeSelf);
         scene.SetCharacterToExtraPostion(0);
+        Assert.True(helper.ShowModels[0].activeSelf);
         Assert.Equal(GameObject.Find("ExtraModelPosition").transform.position, model.position);
         Quaternion turned = model.rotation;
         scene.OnCharacterRotate(40);

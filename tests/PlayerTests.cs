@@ -90,7 +90,7 @@ public class PlayerTests
         Assert.Equal(51, list.GetPlayerRank(5));
         for (uint i = 1; i <= 55; i++)
             list.AddRanking(new SingleRank { Name = "Runner" + i, Score = i * 10 });
-        list.AddRanking(new SingleRank { Name = new string('x', 50), Score = 1000 });
+        list.AddRanking(new SingleRank { Name = "A" + new string('跑', 18), Score = 1000 });
 
         list.Sort();
         list.RemoveExtra();
@@ -102,12 +102,12 @@ public class PlayerTests
         Assert.Equal(3, list.GetPlayerRank(545));
         Assert.Equal(51, list.GetPlayerRank(70));
 
-        // The fixed name field keeps the first 45 bytes.
+        // The fixed name field keeps the whole characters of the first 45 bytes.
         RankList loaded = new RankList();
         List<byte> bytes = new List<byte>(list.GetBytes());
         loaded.Init(bytes);
         Assert.Empty(bytes);
-        Assert.Equal(new string('x', 45), loaded.GetRanking(0).Name);
+        Assert.Equal("A" + new string('跑', 14), loaded.GetRanking(0).Name);
         Assert.Equal(Ranks(list).Skip(1), Ranks(loaded).Skip(1));
     }
 

@@ -82,6 +82,7 @@ public class StaticDataTests
 
         languages.SetLanguage(1);
         Assert.Equal("Red", languages.GetString(1001));
+        Assert.Equal("9999", languages.GetString(9999));
         Assert.Equal("小红", languages.GetValue(1001).GetString(0));
         Assert.Equal(0, errors);
 

@@ -17,11 +17,13 @@ namespace ARunGame
         }
 
         /// <summary>
-        /// The text of the ID in the language SetLanguage chose.
+        /// The text of the ID in the language SetLanguage chose; an unknown ID gives its own number
+        /// as text, as a row with missing words does.
         /// </summary>
         public string GetString(uint id)
         {
-            return GetValue(id).GetString(m_iLanguageID);
+            SingleLanguageData data = GetValue(id);
+            return data == null ? id.ToString() : data.GetString(m_iLanguageID);
         }
     }
 }

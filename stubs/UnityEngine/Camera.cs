@@ -8,7 +8,7 @@ namespace UnityEngine
 		public RenderTexture targetTexture { get; set; }
 		public float aspect => Screen.width / (float)Screen.height;
 
-		// The first enabled camera tagged MainCamera, else the first enabled camera.
+		// The first enabled camera tagged MainCamera, else null.
 		public static Camera main
 		{
 			get

@@ -1,4 +1,4 @@
-// Stands in for Unity's engine type UnityEngine.Resources: files under the Resources folder beside the program, prefabs the host registered, else a blank placeholder (missing art).
+// Stands in for Unity's engine type UnityEngine.Resources: files under the Resources folder beside the program, prefabs the host registered, else a blank placeholder (missing art); missing text loads as null, as in Unity.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +21,7 @@ namespace UnityEngine
 			loaded = LoadFile(path, systemTypeInstance);
 			if (loaded == null && EngineHost.s_dicPrefabs.TryGetValue(path, out Object registered))
 				loaded = systemTypeInstance.IsInstanceOfType(registered) ? registered : (registered as GameObject)?.GetComponent(systemTypeInstance);
-			if (loaded == null)
+			if (loaded == null && systemTypeInstance != typeof(TextAsset))
 				loaded = Placeholder(Path.GetFileName(path), systemTypeInstance);
 			s_dicLoaded[key] = loaded;
 			return loaded;

@@ -6,7 +6,7 @@ namespace U3DTools.Assets
 {
     /// <summary>
     /// Byte layout of the save file: numbers are little-endian (int and uint 4 bytes, long 8, bool
-    /// 1), strings are UTF-8 in a fixed width, cut or padded with zero bytes to that width. The
+    /// 1), strings are UTF-8 in a fixed width, cut at a character's boundary or padded with zero bytes to that width. The
     /// readers take their bytes from the front of the list and remove them.
     /// </summary>
     public static class CustomConvert
@@ -41,7 +41,11 @@ namespace U3DTools.Assets
         {
             byte[] arrData = new byte[length];
             byte[] arrText = Encoding.UTF8.GetBytes(value);
-            System.Array.Copy(arrText, arrData, System.Math.Min(length, arrText.Length));
+            int count = System.Math.Min(length, arrText.Length);
+            // A cut goes back to the start of the character it would split.
+            while (count < arrText.Length && (arrText[count] & 0xC0) == 0x80)
+                --count;
+            System.Array.Copy(arrText, arrData, count);
             return arrData;
         }
 
