@@ -174,6 +174,15 @@ public class RunTests
 		uint injuries = player.InjureCount;
 		EngineHost.RunFrames(30, FRAME);
 		Assert.Equal(injuries + 1, player.InjureCount);
+
+		// A lightning strikes where the runner stands; its explosion stays after the hit.
+		MonsterAttack_Lightning lightning = new MonsterAttack_Lightning();
+		lightning.SetExplodeModel(80803);
+		lightning.SetWarningTimer(500);
+		lightning.FireAttack((GridBoss)GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Find(b => b is GridBoss), 1);
+		RunUntil(() => player.InjureCount == injuries + 2);
+		EngineHost.RunFrame(FRAME);
+		Assert.NotNull(GameObject.Find("MonsterExplode(Clone)"));
 	}
 
 	[Fact]

@@ -28,6 +28,7 @@ namespace ARunGame
 		private uint m_dwAttack;
 		private float m_fTimer = 0;
 		private bool m_bExploded = false;
+		private bool m_bHit = false;
 		private GameObject m_objWarning;
 		private GameObject m_objBullet;
 		private GameObject m_objExplode;
@@ -84,9 +85,13 @@ namespace ARunGame
 				m_objExplode = Spawn(m_dwExplodeModel, m_cLine.GetWorldPos(m_v3GoalPos), Vector3.zero);
 			}
 			Vector3 runner = player.GetAttackTargetPos();
-			bool hit = Mathf.Abs(runner.x - m_v3GoalPos.x) < HIT_RANGE && Mathf.Abs(runner.z - m_v3GoalPos.z) < HIT_RANGE && runner.y - m_v3GoalPos.y < HIT_HEIGHT;
-			if (hit) player.OnBulletHit(m_dwAttack);
-			if (!hit && m_fTimer < m_fFlyTime + EXPLODE_TIME) return true;
+			bool hit = !m_bHit && Mathf.Abs(runner.x - m_v3GoalPos.x) < HIT_RANGE && Mathf.Abs(runner.z - m_v3GoalPos.z) < HIT_RANGE && runner.y - m_v3GoalPos.y < HIT_HEIGHT;
+			if (hit)
+			{
+				m_bHit = true;
+				player.OnBulletHit(m_dwAttack);
+			}
+			if (m_fTimer < m_fFlyTime + EXPLODE_TIME) return true;
 			Dispose();
 			return false;
 		}
