@@ -251,7 +251,7 @@ namespace ARunGame
 			for (int i = m_lstBlocks.Count - 1; i >= 0; --i)
 			{
 				GridBlockBase block = m_lstBlocks[i];
-				if (block.Data == null || block.Data.TriggerObjectType != eTriggerObjectType.eTriggerObjectType_Triggered || block.Data.TriggerGroup != group) continue;
+				if (block.Data == null || block.Data.TriggerObjectType != eTriggerObjectType.eTriggerObjectType_Triggered || block.Data.Group != group) continue;
 				GridObstacle obstacle = block as GridObstacle;
 				if (obstacle != null)
 				{
