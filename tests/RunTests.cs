@@ -113,6 +113,10 @@ public class RunTests
 		uint goldBefore = PlayerManager.instance.Gold;
 		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBossState(); });
 		Assert.Equal(true, Cached("BossHPBarShow"));
+		// The boss keeps its distance ahead of the runner, not in whole steps.
+		EngineHost.RunFrame(FRAME / 2);
+		GridBlockBase boss = GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Find(b => b is GridBoss);
+		Assert.Equal(player.GetAttackTargetPos().z + 15, boss.LocalPos.z, 3);
 		// The boss's shots are cleared with the track.
 		Func<bool> fightBoss = () =>
 		{
@@ -130,9 +134,19 @@ public class RunTests
 		Assert.Equal(2, ((GameDrop)Cached("GameDrop")).GetDropCount());
 		Assert.Equal(goldBefore + player.RunningScore / 10 + 30 + 100, PlayerManager.instance.Gold);
 
+		// Again; a lightning in flight kills the runner after the boss: the stage stays won.
 		MainScene.instance.StartSceneGameRun(3);
 		for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
-		RunUntil(fightBoss);
+		player = GameManager.instance.playerControl;
+		RunUntil(() => { fightBoss(); return GameManager.instance.mapManager.GetCurrentSceneMap().IsBossDead(); });
+		int exceptions = 0;
+		Application.logMessageReceived += (condition, stack, type) => { if (type == LogType.Exception) ++exceptions; };
+		MonsterAttack_Lightning lightning = new MonsterAttack_Lightning();
+		lightning.SetWarningTimer(500);
+		lightning.FireAttack((GridBoss)GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Find(b => b is GridBoss), 100);
+		RunUntil(() => UIManager.instance.LastDialog == ArungameDialogName.SingleSceneFinish);
+		Assert.Equal(1u, player.InjureCount);
+		Assert.Equal(0, exceptions);
 		Assert.Equal(1, ((GameDrop)Cached("GameDrop")).GetDropCount());
 	}
 

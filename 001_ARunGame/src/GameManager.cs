@@ -131,7 +131,9 @@ namespace ARunGame
 		/// </summary>
 		public void DeathDispose()
 		{
-			if (m_bNeedDispose)
+			// A won stage is not lost: after its boss's death the runner's death waits for the win,
+			// which may have disposed the run already this frame.
+			if (m_bNeedDispose && mapManager != null && !mapManager.GetCurrentSceneMap().IsBossDead())
 			{
 				InputManager.instance.SetXAxis(0);
 				m_bNeedDispose = false;

@@ -98,6 +98,14 @@ namespace ARunGame
 			return m_bBossState;
 		}
 
+		/// <summary>
+		/// Once its boss is dead the stage is won.
+		/// </summary>
+		public bool IsBossDead()
+		{
+			return m_cBoss != null && m_cBoss.GetMonsterControl().GetCurrentState() == MonsterControl.eMonsterControlState.eMonsterControlState_Death;
+		}
+
 		public TrackLine GetCurveSystem()
 		{
 			return m_cLine;
@@ -186,14 +194,13 @@ namespace ARunGame
 				LuaManagerHelper.instance.CallLuaFunc("ShowBossHpBar", true);
 			}
 			if (!m_bBossState) return;
-			MonsterControl control = m_cBoss.GetMonsterControl();
-			if (control.GetCurrentState() == MonsterControl.eMonsterControlState.eMonsterControlState_Death)
+			if (IsBossDead())
 			{
-				if (control.GetStateTimer() >= BOSS_WIN_DELAY) m_cManager.OnNormalWin();
+				if (m_cBoss.GetMonsterControl().GetStateTimer() >= BOSS_WIN_DELAY) m_cManager.OnNormalWin();
 				return;
 			}
 			Vector3 bossPos = m_cBoss.LocalPos;
-			bossPos.z = z + BOSS_DISTANCE;
+			bossPos.z = m_cManager.playerControl.GetAttackTargetPos().z + BOSS_DISTANCE;
 			m_cBoss.SetLocalPos(bossPos);
 		}
 
