@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using ARunGame;
 using ARunGame.CurveSystem;
 using UnityEngine;
@@ -80,12 +82,25 @@ public static class GameHost
         mainHelper.ExtraModelPosition.position = new Vector3(3, 0, -2);
 
         new GameObject("MainSceneTouchEvent").AddComponent<MainSceneTouchEvent>();
+
+        // The main camera's screen effects, hidden until the run shows them.
+        CameraEffectHelper effects = cameras.MainCamera.AddComponent<CameraEffectHelper>();
+        effects.GetHitScreenEffect = NewChild("GetHitScreenEffect", cameras.MainCamera.transform);
+        effects.GetHitScreenEffect.AddComponent<CanvasGroup>();
+        eff_char_githit fade = effects.GetHitScreenEffect.AddComponent<eff_char_githit>();
+        fade.StartDurationTime = 0.1f;
+        fade.DurationTime = 0.2f;
+        fade.EndDurationTime = 0.2f;
+        effects.GetHitScreenEffect.SetActive(false);
+        effects.GoldComboScreenEffect = NewChild("GoldComboScreenEffect", cameras.MainCamera.transform);
+        effects.GoldComboScreenEffect.SetActive(false);
     }
 
     /// <summary>
     /// The prefabs the game loads by path: the characters' models (at every quality's path that
-    /// the resource table gives), the portal, the plane, the scene-number tip, the input module
-    /// and the march-in curves. Other resources load as blank placeholders.
+    /// the resource table gives), the blocks' models with the portal and the plane among them,
+    /// the monster bullet, the scene-number tip, the input module and the march-in curves. Other
+    /// resources load as blank placeholders.
     /// </summary>
     public static void RegisterPrefabs()
     {
@@ -94,14 +109,30 @@ public static class GameHost
         foreach (uint id in characters.GetIDs())
             RegisterAtEveryQuality(resources, characters.GetValue(id).Model, NewCharacterModel(id));
 
-        GameObject portal = new GameObject("Portal");
+        // The blocks' models: the side buildings are baked into one mesh, the others not (id 0).
+        foreach (uint id in new GridStylesData(Resources.Load<TextAsset>("Data/GridStylesData").text).GetAllResources())
+            RegisterAtEveryQuality(resources, id, NewBlockModel(Path.GetFileName(resources.GetPath(id)), 0));
+        MidBuildingData buildings = new MidBuildingData(Resources.Load<TextAsset>("Data/MidBuildingData").text);
+        foreach (uint id in buildings.GetLeftBuildings().Concat(buildings.GetRightBuildings()))
+        {
+            uint resource = buildings.GetValue(id).ResourceID;
+            RegisterAtEveryQuality(resources, resource, NewBlockModel(Path.GetFileName(resources.GetPath(resource)), 1));
+        }
+
+        // The monster bullet with its trail.
+        GameObject bullet = new GameObject("MonsterBullet");
+        NewChild("Trail", bullet.transform).AddComponent<PigeonCoopToolkit.Effects.Trails.Trail>();
+        bullet.AddComponent<BulletTrailHelper>();
+        RegisterAtEveryQuality(resources, resources.GetIDByName("MonsterBullet"), bullet);
+
+        GameObject portal = NewBlockModel("Portal", 0);
         portal.AddComponent<PortalHelper>();
         portal.AddComponent<BoxCollider>();
         NewChild("PortalImage", portal.transform).AddComponent<MeshRenderer>();
         RegisterAtEveryQuality(resources, resources.GetIDByName("Portal"), portal);
 
         // A platform 0.5 high over its row's height, 3 wide and 4 long from its place on.
-        GameObject plane = new GameObject("Plane");
+        GameObject plane = NewBlockModel("Plane", 0);
         GameObject body = NewChild("PlaneBody", plane.transform);
         body.tag = "Plane";
         BoxCollider collider = body.AddComponent<BoxCollider>();
@@ -141,6 +172,9 @@ public static class GameHost
             animation.AddClip(clip, 1f);
         MeshRenderer body = NewChild("Body", model.transform).AddComponent<MeshRenderer>();
         body.sharedMaterial = new Material();
+        MeshRenderer energyBar = NewChild("EnergyBar", model.transform).AddComponent<MeshRenderer>();
+        energyBar.sharedMaterial = new Material();
+        model.AddComponent<HPControl>().m_Renderer = energyBar;
 
         CharacterControlHelper helper = model.AddComponent<CharacterControlHelper>();
         helper.FlyPartAnimate = NewChild("FlyPart", model.transform).AddComponent<Animation>();
@@ -153,6 +187,17 @@ public static class GameHost
         helper.showDuration = 2f;
         helper.openEffectDuration = 1f;
         helper.openDelay = 0.3f;
+        return model;
+    }
+
+    /// <summary>
+    /// A block's model, named as its path, with its mesh baking.
+    /// </summary>
+    private static GameObject NewBlockModel(string name, int bakerID)
+    {
+        GameObject model = new GameObject(name);
+        model.AddComponent<MeshRenderer>().sharedMaterial = new Material();
+        model.AddComponent<MeshBakerHelper>().id = bakerID;
         return model;
     }
 

@@ -38,6 +38,11 @@ public class RunTests
 			if (block is GridObstacle || block is GridBreakAble) map.RemoveBlock(block);
 	}
 
+	static CameraEffectHelper CameraEffects()
+	{
+		return GameObject.Find("MainCamera").GetComponent<CameraEffectHelper>();
+	}
+
 	static object Cached(string name)
 	{
 		return UICachedData.instance.GetValue(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetCacheDataID", name)));
@@ -48,8 +53,16 @@ public class RunTests
 	{
 		PlayerControl player = Start(0);
 		uint goldBefore = PlayerManager.instance.Gold;
+		// The side buildings are baked into one mesh while they are on the map.
+		SingleSceneMap map = GameManager.instance.mapManager.GetCurrentSceneMap();
+		GridBlockBase building = map.GetBlocks().Find(b => b.Data == null);
+		GameObject model = building.GetTrans().gameObject;
+		MB3_MultiMeshBaker baker = GameObject.Find("MeshBaker_1").GetComponent<MB3_MultiMeshBaker>();
+		Assert.True(baker.CombinedMeshContains(model));
 		// In the right lane only the obstacles hurt (10 of the 100 energy each); the gold there is picked up.
 		InputManager.instance.SetXAxis(1);
+		RunUntil(() => !map.GetBlocks().Contains(building));
+		Assert.False(baker.CombinedMeshContains(model));
 		RunUntil(() => UIManager.instance.LastDialog == ArungameDialogName.NetworkDialog);
 		Assert.Equal(10u, player.InjureCount);
 		Assert.True(player.TotalGainedGold > 0);
@@ -154,7 +167,17 @@ public class RunTests
 	public void DeathOffersAReviveAndBuyLifeRunsOn()
 	{
 		PlayerControl player = Start(0);
+		HPControl energyBar = MainScene.instance.GetCharGameObjectControl().GetCharObject(PlayerManager.instance.SelectedChatacter).GetComponent<HPControl>();
+		Func<float> energy = () =>
+		{
+			MaterialPropertyBlock block = new MaterialPropertyBlock();
+			energyBar.m_Renderer.GetPropertyBlock(block);
+			return block.GetFloat("_Progress");
+		};
+		Assert.Equal(1f, energy());
 		player.OnBulletHit(100);
+		Assert.Equal(0f, energy());
+		Assert.True(CameraEffects().GetHitScreenEffect.activeSelf);
 		EngineHost.RunFrame(FRAME);
 		Assert.Equal(ArungameDialogName.NetworkDialog, UIManager.instance.LastDialog);
 		uint distance = player.GetRunDistance();
@@ -163,6 +186,7 @@ public class RunTests
 
 		GameManager.instance.BuyLife();
 		Assert.Equal(1, player.GetReviveCount());
+		Assert.Equal(1f, energy());
 		RunUntil(() => { ClearTrack(); return player.GetRunDistance() > distance + 20; });
 		// Revived with full energy.
 		player.OnBulletHit(99);
@@ -186,8 +210,12 @@ public class RunTests
 		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Exists(b => b is GridBoss); });
 		player.SetWallFlag(true, true);
 		uint injuries = player.InjureCount;
+		GameObject bullet = null;
+		RunUntil(() => (bullet = GameObject.Find("MonsterBullet(Clone)")) != null);
 		EngineHost.RunFrames(30, FRAME);
 		Assert.Equal(injuries + 1, player.InjureCount);
+		// Back in its pool, the bullet has its trail stopped.
+		Assert.False(bullet.GetComponentInChildren<PigeonCoopToolkit.Effects.Trails.Trail>(true).gameObject.activeSelf);
 
 		// A lightning strikes where the runner stands; its explosion stays after the hit.
 		MonsterAttack_Lightning lightning = new MonsterAttack_Lightning();
@@ -278,7 +306,9 @@ public class RunTests
 		player.SetWallFlag(true, true);
 		Assert.Equal(eItemType.BigGold, small.ItemType);
 		Assert.Contains("BigGold", small.GetTrans().name);
+		Assert.True(CameraEffects().GoldComboScreenEffect.activeSelf);
 		EngineHost.RunFrames(11, FRAME);
+		Assert.False(CameraEffects().GoldComboScreenEffect.activeSelf);
 		Assert.Equal(eItemType.SmallGold, small.ItemType);
 		Assert.Equal(smallModel, small.GetTrans().name);
 	}

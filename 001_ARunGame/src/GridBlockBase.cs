@@ -140,6 +140,7 @@ namespace ARunGame
             Destroy();
             m_objSelf = ObjectPoolManager.instance.InstantiateObject(resourceID, localPos, localEuler, transParent, true);
             m_transSelf = m_objSelf.transform;
+            m_objSelf.GetComponent<IMeshBakerHelper>().OnShowUp();
         }
 
         /// <summary>

@@ -67,6 +67,7 @@ namespace ARunGame
 			m_v3LocalPos = localPos;
 			m_fLength = length;
 			Init(ObjectPoolManager.instance.InstantiateObject(resource, singleSceneMap.GetCurveSystem().GetWorldPos(localPos), Vector3.zero, null, false));
+			m_objSelf.GetComponent<IMeshBakerHelper>().OnShowUp();
 		}
 
 		public virtual void Init(GameObject obj)
@@ -88,6 +89,7 @@ namespace ARunGame
 
 		public void Destroy()
 		{
+			m_objSelf.GetComponent<IMeshBakerHelper>().OnHide();
 			ObjectPoolManager.instance.DestroyObject(m_objSelf);
 		}
 	}

@@ -59,6 +59,7 @@ namespace ARunGame
 		{
 			m_objWarning = Spawn(m_dwWarningModel, m_cLine.GetWorldPos(m_v3GoalPos), Vector3.zero);
 			m_objBullet = Spawn(m_dwAttackModel, m_v3WorldAttackerPoint, m_v3Rotation);
+			if (m_objBullet != null) m_objBullet.GetComponent<ITrailStoper>().StartTrail();
 		}
 
 		/// <summary>
@@ -79,9 +80,8 @@ namespace ARunGame
 			{
 				m_bExploded = true;
 				Release(m_objWarning);
-				Release(m_objBullet);
 				m_objWarning = null;
-				m_objBullet = null;
+				ReleaseBullet();
 				m_objExplode = Spawn(m_dwExplodeModel, m_cLine.GetWorldPos(m_v3GoalPos), Vector3.zero);
 			}
 			Vector3 runner = player.GetAttackTargetPos();
@@ -99,11 +99,17 @@ namespace ARunGame
 		public void Dispose()
 		{
 			Release(m_objWarning);
-			Release(m_objBullet);
 			Release(m_objExplode);
 			m_objWarning = null;
-			m_objBullet = null;
 			m_objExplode = null;
+			ReleaseBullet();
+		}
+
+		private void ReleaseBullet()
+		{
+			if (m_objBullet != null) m_objBullet.GetComponent<ITrailStoper>().StopTrail();
+			Release(m_objBullet);
+			m_objBullet = null;
 		}
 
 		private static GameObject Spawn(uint model, Vector3 pos, Vector3 euler)

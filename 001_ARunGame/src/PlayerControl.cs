@@ -37,6 +37,8 @@ namespace ARunGame
 		private GameManager m_cManager;
 		private PlayerCharacter m_cCharacter;
 		private IPlayerInput m_cInput = new DirectInput();
+		private ICharacHPBarHelper m_cHPBar;
+		private ICameraEffectHelper m_cCameraEffect;
 		private float m_fRunDistance = 0;
 		private float m_fNoInjuryStart = 0;
 		private float m_fNoInjuryDistance = 0;
@@ -54,7 +56,9 @@ namespace ARunGame
 		{
 			m_cManager = manager;
 			m_cCharacter = PlayerManager.instance.GetCharacter(characterID);
-			m_dwEnergy = m_cCharacter.MaxEnergy;
+			m_cHPBar = character.GetComponent<ICharacHPBarHelper>();
+			m_cCameraEffect = manager.GetCameraTrans().GetComponent<ICameraEffectHelper>();
+			SetEnergy(m_cCharacter.MaxEnergy);
 			RunSpeed = RUN_SPEED;
 			CharacterControl = new PlayerCharacterControl(character, manager.GetCameraTrans());
 		}
@@ -131,7 +135,7 @@ namespace ARunGame
 		{
 			++m_iReviveCount;
 			m_bDead = false;
-			m_dwEnergy = m_cCharacter.MaxEnergy;
+			SetEnergy(m_cCharacter.MaxEnergy);
 			CharacterControl.ChangeState(PlayerCharacterControl.eCharacterControlState.eCharacterControlState_Run);
 		}
 
@@ -170,6 +174,7 @@ namespace ARunGame
 			}
 			if (m_bInputEnabled && m_cInput.GetAttackClick()) Attack(map);
 			CheckBlocks(map, lastZ);
+			m_cCameraEffect.GetGoldComboScreenEffect().SetActive(m_fComboTimer < COMBO_TIME && m_dwGoldMultiply >= BIG_GOLD_COMBO);
 		}
 
 		public void Dispose()
@@ -290,6 +295,15 @@ namespace ARunGame
 		}
 
 		/// <summary>
+		/// The energy, shown on the runner's bar as its share of the full.
+		/// </summary>
+		private void SetEnergy(uint energy)
+		{
+			m_dwEnergy = energy;
+			m_cHPBar.SetHPBar((float)energy / m_cCharacter.MaxEnergy);
+		}
+
+		/// <summary>
 		/// Takes the damage from the energy; out of energy the runner dies.
 		/// </summary>
 		private void Injure(uint damage)
@@ -297,7 +311,8 @@ namespace ARunGame
 			++InjureCount;
 			m_fNoInjuryDistance = GetNoInjuryRunDistance();
 			m_fNoInjuryStart = m_fRunDistance;
-			m_dwEnergy -= damage < m_dwEnergy ? damage : m_dwEnergy;
+			SetEnergy(m_dwEnergy - (damage < m_dwEnergy ? damage : m_dwEnergy));
+			m_cCameraEffect.GetGetHitScreenEffect().SetActive(true);
 			m_cManager.CallStarUIEvent(eStarCondition.eStarCondition_Injure);
 			if (m_dwEnergy > 0) return;
 			m_bDead = true;
