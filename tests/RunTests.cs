@@ -38,6 +38,11 @@ public class RunTests
 			if (block is GridObstacle || block is GridBreakAble) map.RemoveBlock(block);
 	}
 
+	static CameraEffectHelper CameraEffects()
+	{
+		return GameObject.Find("MainCamera").GetComponent<CameraEffectHelper>();
+	}
+
 	static object Cached(string name)
 	{
 		return UICachedData.instance.GetValue(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetCacheDataID", name)));
@@ -48,8 +53,16 @@ public class RunTests
 	{
 		PlayerControl player = Start(0);
 		uint goldBefore = PlayerManager.instance.Gold;
+		// The side buildings are baked into one mesh while they are on the map.
+		SingleSceneMap map = GameManager.instance.mapManager.GetCurrentSceneMap();
+		GridBlockBase building = map.GetBlocks().Find(b => b.Data == null);
+		GameObject model = building.GetTrans().gameObject;
+		MB3_MultiMeshBaker baker = GameObject.Find("MeshBaker_1").GetComponent<MB3_MultiMeshBaker>();
+		Assert.True(baker.CombinedMeshContains(model));
 		// In the right lane only the obstacles hurt (10 of the 100 energy each); the gold there is picked up.
 		InputManager.instance.SetXAxis(1);
+		RunUntil(() => !map.GetBlocks().Contains(building));
+		Assert.False(baker.CombinedMeshContains(model));
 		RunUntil(() => UIManager.instance.LastDialog == ArungameDialogName.NetworkDialog);
 		Assert.Equal(10u, player.InjureCount);
 		Assert.True(player.TotalGainedGold > 0);
@@ -113,6 +126,10 @@ public class RunTests
 		uint goldBefore = PlayerManager.instance.Gold;
 		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBossState(); });
 		Assert.Equal(true, Cached("BossHPBarShow"));
+		// The boss keeps its distance ahead of the runner, not in whole steps.
+		EngineHost.RunFrame(FRAME / 2);
+		GridBlockBase boss = GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Find(b => b is GridBoss);
+		Assert.Equal(player.GetAttackTargetPos().z + 15, boss.LocalPos.z, 3);
 		// The boss's shots are cleared with the track.
 		Func<bool> fightBoss = () =>
 		{
@@ -130,9 +147,19 @@ public class RunTests
 		Assert.Equal(2, ((GameDrop)Cached("GameDrop")).GetDropCount());
 		Assert.Equal(goldBefore + player.RunningScore / 10 + 30 + 100, PlayerManager.instance.Gold);
 
+		// Again; a lightning in flight kills the runner after the boss: the stage stays won.
 		MainScene.instance.StartSceneGameRun(3);
 		for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
-		RunUntil(fightBoss);
+		player = GameManager.instance.playerControl;
+		RunUntil(() => { fightBoss(); return GameManager.instance.mapManager.GetCurrentSceneMap().IsBossDead(); });
+		int exceptions = 0;
+		Application.logMessageReceived += (condition, stack, type) => { if (type == LogType.Exception) ++exceptions; };
+		MonsterAttack_Lightning lightning = new MonsterAttack_Lightning();
+		lightning.SetWarningTimer(500);
+		lightning.FireAttack((GridBoss)GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Find(b => b is GridBoss), 100);
+		RunUntil(() => UIManager.instance.LastDialog == ArungameDialogName.SingleSceneFinish);
+		Assert.Equal(1u, player.InjureCount);
+		Assert.Equal(0, exceptions);
 		Assert.Equal(1, ((GameDrop)Cached("GameDrop")).GetDropCount());
 	}
 
@@ -140,7 +167,17 @@ public class RunTests
 	public void DeathOffersAReviveAndBuyLifeRunsOn()
 	{
 		PlayerControl player = Start(0);
+		HPControl energyBar = MainScene.instance.GetCharGameObjectControl().GetCharObject(PlayerManager.instance.SelectedChatacter).GetComponent<HPControl>();
+		Func<float> energy = () =>
+		{
+			MaterialPropertyBlock block = new MaterialPropertyBlock();
+			energyBar.m_Renderer.GetPropertyBlock(block);
+			return block.GetFloat("_Progress");
+		};
+		Assert.Equal(1f, energy());
 		player.OnBulletHit(100);
+		Assert.Equal(0f, energy());
+		Assert.True(CameraEffects().GetHitScreenEffect.activeSelf);
 		EngineHost.RunFrame(FRAME);
 		Assert.Equal(ArungameDialogName.NetworkDialog, UIManager.instance.LastDialog);
 		uint distance = player.GetRunDistance();
@@ -149,6 +186,7 @@ public class RunTests
 
 		GameManager.instance.BuyLife();
 		Assert.Equal(1, player.GetReviveCount());
+		Assert.Equal(1f, energy());
 		RunUntil(() => { ClearTrack(); return player.GetRunDistance() > distance + 20; });
 		// Revived with full energy.
 		player.OnBulletHit(99);
@@ -172,8 +210,21 @@ public class RunTests
 		RunUntil(() => { ClearTrack(); return GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Exists(b => b is GridBoss); });
 		player.SetWallFlag(true, true);
 		uint injuries = player.InjureCount;
+		GameObject bullet = null;
+		RunUntil(() => (bullet = GameObject.Find("MonsterBullet(Clone)")) != null);
 		EngineHost.RunFrames(30, FRAME);
 		Assert.Equal(injuries + 1, player.InjureCount);
+		// Back in its pool, the bullet has its trail stopped.
+		Assert.False(bullet.GetComponentInChildren<PigeonCoopToolkit.Effects.Trails.Trail>(true).gameObject.activeSelf);
+
+		// A lightning strikes where the runner stands; its explosion stays after the hit.
+		MonsterAttack_Lightning lightning = new MonsterAttack_Lightning();
+		lightning.SetExplodeModel(80803);
+		lightning.SetWarningTimer(500);
+		lightning.FireAttack((GridBoss)GameManager.instance.mapManager.GetCurrentSceneMap().GetBlocks().Find(b => b is GridBoss), 1);
+		RunUntil(() => player.InjureCount == injuries + 2);
+		EngineHost.RunFrame(FRAME);
+		Assert.NotNull(GameObject.Find("MonsterExplode(Clone)"));
 	}
 
 	[Fact]
@@ -255,7 +306,9 @@ public class RunTests
 		player.SetWallFlag(true, true);
 		Assert.Equal(eItemType.BigGold, small.ItemType);
 		Assert.Contains("BigGold", small.GetTrans().name);
+		Assert.True(CameraEffects().GoldComboScreenEffect.activeSelf);
 		EngineHost.RunFrames(11, FRAME);
+		Assert.False(CameraEffects().GoldComboScreenEffect.activeSelf);
 		Assert.Equal(eItemType.SmallGold, small.ItemType);
 		Assert.Equal(smallModel, small.GetTrans().name);
 	}

@@ -28,6 +28,7 @@ namespace ARunGame
 		private uint m_dwAttack;
 		private float m_fTimer = 0;
 		private bool m_bExploded = false;
+		private bool m_bHit = false;
 		private GameObject m_objWarning;
 		private GameObject m_objBullet;
 		private GameObject m_objExplode;
@@ -58,6 +59,7 @@ namespace ARunGame
 		{
 			m_objWarning = Spawn(m_dwWarningModel, m_cLine.GetWorldPos(m_v3GoalPos), Vector3.zero);
 			m_objBullet = Spawn(m_dwAttackModel, m_v3WorldAttackerPoint, m_v3Rotation);
+			if (m_objBullet != null) m_objBullet.GetComponent<ITrailStoper>().StartTrail();
 		}
 
 		/// <summary>
@@ -78,15 +80,18 @@ namespace ARunGame
 			{
 				m_bExploded = true;
 				Release(m_objWarning);
-				Release(m_objBullet);
 				m_objWarning = null;
-				m_objBullet = null;
+				ReleaseBullet();
 				m_objExplode = Spawn(m_dwExplodeModel, m_cLine.GetWorldPos(m_v3GoalPos), Vector3.zero);
 			}
 			Vector3 runner = player.GetAttackTargetPos();
-			bool hit = Mathf.Abs(runner.x - m_v3GoalPos.x) < HIT_RANGE && Mathf.Abs(runner.z - m_v3GoalPos.z) < HIT_RANGE && runner.y - m_v3GoalPos.y < HIT_HEIGHT;
-			if (hit) player.OnBulletHit(m_dwAttack);
-			if (!hit && m_fTimer < m_fFlyTime + EXPLODE_TIME) return true;
+			bool hit = !m_bHit && Mathf.Abs(runner.x - m_v3GoalPos.x) < HIT_RANGE && Mathf.Abs(runner.z - m_v3GoalPos.z) < HIT_RANGE && runner.y - m_v3GoalPos.y < HIT_HEIGHT;
+			if (hit)
+			{
+				m_bHit = true;
+				player.OnBulletHit(m_dwAttack);
+			}
+			if (m_fTimer < m_fFlyTime + EXPLODE_TIME) return true;
 			Dispose();
 			return false;
 		}
@@ -94,11 +99,17 @@ namespace ARunGame
 		public void Dispose()
 		{
 			Release(m_objWarning);
-			Release(m_objBullet);
 			Release(m_objExplode);
 			m_objWarning = null;
-			m_objBullet = null;
 			m_objExplode = null;
+			ReleaseBullet();
+		}
+
+		private void ReleaseBullet()
+		{
+			if (m_objBullet != null) m_objBullet.GetComponent<ITrailStoper>().StopTrail();
+			Release(m_objBullet);
+			m_objBullet = null;
 		}
 
 		private static GameObject Spawn(uint model, Vector3 pos, Vector3 euler)
