@@ -156,4 +156,20 @@ public class PlayerTests
         Assert.Equal(eTaskState.eTaskState_Rewarded, player.PlayerAchievement.GetAchievement(1).TaskState);
         Assert.False(player.PlayerAchievement.GetReward(1));
     }
+
+    [Fact]
+    public void DailyTasksStartOverOnTheNextDayOnly()
+    {
+        PlayerManager player = NewPlayer();
+        player.PlayerDailyTask.OnDailyTask(eDailyTaskCondition.eDailyTaskCondition_Infinity_RunTime, 0, 1);
+        Assert.True(player.InitPlayerManager());
+        Assert.Equal(1u, player.PlayerDailyTask.GetDailyTask(2).Progress);
+
+        // The save ends with the day the daily tasks started: made the day before, it is loaded on the next day.
+        byte[] saved = File.ReadAllBytes(s_strSavePath);
+        BitConverter.GetBytes(BitConverter.ToUInt32(saved, saved.Length - 4) - 1).CopyTo(saved, saved.Length - 4);
+        File.WriteAllBytes(s_strSavePath, saved);
+        Assert.True(player.InitPlayerManager());
+        Assert.Equal(0u, player.PlayerDailyTask.GetDailyTask(2).Progress);
+    }
 }

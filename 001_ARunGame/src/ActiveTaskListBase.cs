@@ -12,9 +12,12 @@ namespace ARunGame
     {
         private Dictionary<uint, T> m_dicTasks = new Dictionary<uint, T>();
 
+        /// <summary>
+        /// Replaces the state of a task already there.
+        /// </summary>
         protected void AddTask(T task)
         {
-            m_dicTasks.Add(task.ID, task);
+            m_dicTasks[task.ID] = task;
         }
 
         protected uint[] GetIDs()
@@ -57,7 +60,7 @@ namespace ARunGame
         /// <summary>
         /// Layout is a count followed by that many task states.
         /// </summary>
-        public byte[] GetBytes()
+        public virtual byte[] GetBytes()
         {
             List<byte> retList = new List<byte>();
             retList.AddRange(CustomConvert.GetBytes(m_dicTasks.Count));
@@ -66,7 +69,7 @@ namespace ARunGame
             return retList.ToArray();
         }
 
-        public void Init(List<byte> list)
+        public virtual void Init(List<byte> list)
         {
             int count = CustomConvert.GetInt32(list);
             for (var i = 0; i < count; ++i)
