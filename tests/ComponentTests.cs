@@ -1,4 +1,3 @@
-using System.Reflection;
 using ARunGame;
 using UnityEngine;
 using UnityEngine.UI;
@@ -182,7 +181,7 @@ public class ComponentTests
 	}
 
 	[Fact]
-	public void JoystickControl_KeysAndTiltDriveInputManager()
+	public void JoystickControl_KeysDriveInputManager()
 	{
 		TestGame.ResetGame();
 		GameHost.RegisterPrefabs();
@@ -204,14 +203,6 @@ public class ComponentTests
 		EngineHost.SetKey(KeyCode.Space, false);
 		EngineHost.RunFrame(FRAME);
 		Assert.False(InputManager.instance.GetJumpDown());
-
-		typeof(PlayerManager).GetField("m_eOperationType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(PlayerManager.instance, eOperationType.eAccelerometer);
-		EngineHost.SetAcceleration(new Vector3(-0.3f, 0, 0));
-		EngineHost.RunFrames(3, FRAME);
-		Assert.Equal(-1f, InputManager.instance.GetXAxis());
-		EngineHost.SetAcceleration(new Vector3(0.1f, 0, 0));
-		EngineHost.RunFrames(3, FRAME);
-		Assert.Equal(0f, InputManager.instance.GetXAxis());
 	}
 
 	[Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using ARunGame;
+using HedgehogTeam.EasyTouch;
 using SLua;
 using U3DTools.LuaManager;
 using U3DTools.Utility;
@@ -43,18 +44,54 @@ public class LuaTests
     }
 
     [Fact]
-    public void ALuaFunctionGivenToCSharpRunsWhenCalled()
+    public void AChunkAfterTheBootReadsTheDataAndProfileHearsAnEventAndRunsAStage()
     {
-        LuaState state = LoadData(@"
-            clicks = 0
-            function listen(helper) helper:SetOnClick(function() clicks = clicks + 1 end) end
-            function count() return clicks end");
-        GameObject button = new GameObject("Button");
-        state.call("listen", button.AddComponent<MainSceneClickHelper>());
+        TestGame.Boot();
+        PlayerManager.instance.GoldChange(120, true);
+        PlayerManager.instance.PlayerAchievement.OnAchievement(eAchievementCondition.eAchievementCondition_Infinity_RunDistance, 0, 600);
+        EngineHost.RegisterPrefab("Test/Chunk", new TextAsset(@"
+            local data = ARunGame.StaticDataManager.instance
+            local player = ARunGame.PlayerManager.instance
+            local main = ARunGame.MainScene.instance
+            moves = 0
+            U3DTools.UISystem.UIEventHandle.instance:AddEvent(GetEventHandleID('OnMainSceneMoveOver'), function() moves = moves + 1 end)
+            function Read()
+                return { data.languagesData:GetValue(1002):GetString(1), data.levelExpData:GetValue(3).RequireGold,
+                    player.Gold, player.PlayerAchievement:GetAchievement(1).Progress, moves }
+            end
+            function Start(sceneID)
+                if not main:CheckCanStart() then return false end
+                main:StartSceneGameRun(sceneID)
+                player:SetOperationType(ARunGame.eOperationType.eOperationType_Sensor)
+                return true
+            end
+            function Stars()
+                return U3DTools.UISystem.UICachedData.instance:GetValue(GetCacheDataID('SceneStarCount'))
+            end"));
+        Lua.instance.LoadLuaFile("Test/Chunk");
 
-        EngineHost.Click(button);
+        Assert.Equal(new object[] { "Blue", 300.0, 120.0, 600.0, 0.0 }, (object[])Call("Read"));
+        // The second character, selected by the swipe, is locked.
+        EasyTouch.RaiseSwipeEnd(new Gesture { swipe = EasyTouch.SwipeDirection.Left });
+        EngineHost.RunFrames(20, 0.05f);
+        Assert.Equal(false, Call("Start", 3u));
+        EasyTouch.RaiseSwipeEnd(new Gesture { swipe = EasyTouch.SwipeDirection.Right });
+        EngineHost.RunFrames(20, 0.05f);
+        Assert.Equal(2.0, ((object[])Call("Read"))[4]);
 
-        Assert.Equal(1.0, state.call("count"));
+        // Scene 3 counts injuries: won at once, it has three stars.
+        Assert.Equal(true, Call("Start", 3u));
+        for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
+        GameManager.instance.OnNormalWin();
+        Assert.Equal(3.0, Call("Stars"));
+
+        // Start chose the sensor: the joystick steers by the tilt, past a dead zone.
+        EngineHost.SetAcceleration(new Vector3(-0.3f, 0, 0));
+        EngineHost.RunFrames(3, 0.1f);
+        Assert.Equal(-1f, InputManager.instance.GetXAxis());
+        EngineHost.SetAcceleration(new Vector3(0.1f, 0, 0));
+        EngineHost.RunFrames(3, 0.1f);
+        Assert.Equal(0f, InputManager.instance.GetXAxis());
     }
 
     [Fact]

@@ -136,6 +136,12 @@ namespace ARunGame
             SaveFile();
         }
 
+        public void SetOperationType(int type)
+        {
+            m_eOperationType = (eOperationType)type;
+            SaveFile();
+        }
+
         /// <summary>
         /// Scenes the player has no state for are locked.
         /// </summary>

@@ -30,10 +30,26 @@ public class Lua_U3DTools_UISystem_UICachedData : LuaObject {
 			return error(l,e);
 		}
 	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int GetValue(IntPtr l) {
+		try {
+			U3DTools.UISystem.UICachedData self=(U3DTools.UISystem.UICachedData)checkSelf(l);
+			System.UInt32 a1;
+			checkType(l,2,out a1);
+			var ret=self.GetValue(a1);
+			pushValue(l,true);
+			pushValue(l,ret);
+			return 2;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"U3DTools.UISystem.UICachedData");
 		addMember(l,"instance",get_instance,null,false);
 		addMember(l,SetValue);
+		addMember(l,GetValue);
 		createTypeMetatable(l,null, typeof(U3DTools.UISystem.UICachedData));
 	}
 }
