@@ -39,6 +39,18 @@ namespace ARunGame
         protected abstract byte CalculateLevel();
 
         /// <summary>
+        /// The highest level of the rows whose RequireExp the Exp reaches, at least 1.
+        /// </summary>
+        protected byte ReachedLevel(IEnumerable<SingleExpRequireBase> rows)
+        {
+            uint level = 1;
+            foreach (SingleExpRequireBase row in rows)
+                if (Exp >= row.RequireExp && row.Level > level)
+                    level = row.Level;
+            return (byte)level;
+        }
+
+        /// <summary>
         /// Byte layout is ID then Exp; Init must read them back in the same order.
         /// </summary>
         public virtual byte[] GetBytes()

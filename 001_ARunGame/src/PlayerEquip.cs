@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ARunGame
 {
@@ -28,14 +29,7 @@ namespace ARunGame
         protected override byte CalculateLevel()
         {
             EquipLevelExpData data = StaticDataManager.instance.equipLevelExpData;
-            uint level = 1;
-            foreach (uint id in data.GetIDs())
-            {
-                SingleEquipLevelExp exp = data.GetValue(id);
-                if (Exp >= exp.RequireExp && exp.Level > level)
-                    level = exp.Level;
-            }
-            Level = (byte)level;
+            Level = ReachedLevel(data.GetIDs().Select(data.GetValue));
             CalculateValue(StaticDataManager.instance.equipAttributes.GetValue(ID * 100 + Level).GetAttributes());
             return Level;
         }
