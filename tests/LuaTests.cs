@@ -65,6 +65,12 @@ public class LuaTests
                 player:SetOperationType(ARunGame.eOperationType.eOperationType_Sensor)
                 return true
             end
+            function ExtraView()
+                main:HideAllModels()
+                main:SetCharacterToExtraPostion(0)
+                main:ResetCharacterPostion(0)
+                main:ShowAllModels()
+            end
             function Stars()
                 return U3DTools.UISystem.UICachedData.instance:GetValue(GetCacheDataID('SceneStarCount'))
             end"));
@@ -79,10 +85,19 @@ public class LuaTests
         EngineHost.RunFrames(20, 0.05f);
         Assert.Equal(2.0, ((object[])Call("Read"))[4]);
 
+        // After the extra view every pedestal shows again, so the stage runs with no error.
+        string error = null;
+        Application.LogCallback log = (condition, stack, type) => { if (type != LogType.Log && type != LogType.Warning) error = condition; };
+        Application.logMessageReceived += log;
+        Call("ExtraView");
+        Assert.All(GameObject.Find("MainSceneHelper").GetComponent<MainSceneHelper>().positions, p => Assert.True(p.gameObject.activeSelf));
+
         // Scene 3 counts injuries: won at once, it has three stars.
         Assert.Equal(true, Call("Start", 3u));
         for (int i = 0; i < 200 && GameManager.instance.playerControl.GetRunDistance() == 0; ++i) EngineHost.RunFrame(1 / 30f);
         GameManager.instance.OnNormalWin();
+        Application.logMessageReceived -= log;
+        Assert.Null(error);
         Assert.Equal(3.0, Call("Stars"));
 
         // Start chose the sensor: the joystick steers by the tilt, past a dead zone.

@@ -131,6 +131,30 @@ public class Lua_ARunGame_MainScene : LuaObject {
 			return error(l,e);
 		}
 	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int HideAllModels(IntPtr l) {
+		try {
+			ARunGame.MainScene self=(ARunGame.MainScene)checkSelf(l);
+			self.HideAllModels();
+			pushValue(l,true);
+			return 1;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int ShowAllModels(IntPtr l) {
+		try {
+			ARunGame.MainScene self=(ARunGame.MainScene)checkSelf(l);
+			self.ShowAllModels();
+			pushValue(l,true);
+			return 1;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"ARunGame.MainScene");
 		addMember(l,"instance",get_instance,null,false);
@@ -143,6 +167,8 @@ public class Lua_ARunGame_MainScene : LuaObject {
 		addMember(l,SetCharacterToExtraPostion);
 		addMember(l,ResetCharacterPostion);
 		addMember(l,ShowClickAnimation);
+		addMember(l,HideAllModels);
+		addMember(l,ShowAllModels);
 		createTypeMetatable(l,null, typeof(ARunGame.MainScene));
 	}
 }
