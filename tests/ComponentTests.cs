@@ -78,25 +78,41 @@ public class ComponentTests
 		EngineHost.Reset();
 		EngineHost.RegisterPrefab("Track/ghostMaterial", new Material());
 		GameObject hero = new GameObject("hero");
-		GameObject body = Child("body", hero);
-		body.AddComponent<MeshFilter>().sharedMesh = new Mesh();
-		body.AddComponent<MeshRenderer>().sharedMaterial = new Material();
+		hero.AddComponent<MeshFilter>().sharedMesh = new Mesh();
+		hero.AddComponent<MeshRenderer>().sharedMaterial = new Material();
+		Child("sword", hero);
 		EffectMotionGhost effect = hero.AddComponent<EffectMotionGhost>();
 
 		EngineHost.RunFrame(FRAME);
-		Assert.Null(GameObject.Find("body(Clone)"));
+		Assert.Null(GameObject.Find("New Game Object"));
 		EngineHost.RunFrame(0.15f);
-		GameObject ghost = GameObject.Find("body(Clone)");
-		Assert.Equal(0.625f, ghost.GetComponent<Renderer>().sharedMaterial.color.a);
-		Assert.Equal(1f, body.GetComponent<Renderer>().sharedMaterial.color.a);
-		EngineHost.RunFrames(3, FRAME);
+		GameObject ghost = GameObject.Find("New Game Object");
+		Material fading = ghost.GetComponent<Renderer>().sharedMaterial;
+		Assert.Equal(0.625f, fading.color.a);
+		Assert.Equal(1f, hero.GetComponent<Renderer>().sharedMaterial.color.a);
+		// A ghost is the mesh alone: none of the object's scripts or children.
+		Assert.Null(ghost.GetComponent<EffectMotionGhost>());
+		Assert.Equal(0, ghost.transform.childCount);
+		EngineHost.RunFrame(FRAME);
+		Assert.Equal(0.375f, fading.color.a, 4);
+		EngineHost.RunFrames(2, FRAME);
 		Assert.False(ghost);
+		Assert.False(fading);
 
-		Assert.NotNull(GameObject.Find("body(Clone)"));
+		Assert.NotNull(GameObject.Find("New Game Object"));
 		((IMoveEffect)effect).EffectStop();
-		Assert.Null(GameObject.Find("body(Clone)"));
+		Assert.Null(GameObject.Find("New Game Object"));
 		EngineHost.RunFrames(5, FRAME);
-		Assert.Null(GameObject.Find("body(Clone)"));
+		Assert.Null(GameObject.Find("New Game Object"));
+
+		// A skinned mesh's ghost bakes a mesh of its own, which goes with the ghost.
+		GameObject rider = new GameObject("rider");
+		Child("body", rider).AddComponent<SkinnedMeshRenderer>().sharedMesh = new Mesh();
+		rider.AddComponent<EffectMotionGhost>();
+		EngineHost.RunFrame(FRAME);
+		Mesh baked = GameObject.Find("New Game Object").GetComponent<MeshFilter>().sharedMesh;
+		EngineHost.RunFrames(5, FRAME);
+		Assert.False(baked);
 	}
 
 	[Fact]
@@ -117,6 +133,65 @@ public class ComponentTests
 		Assert.Equal(new[] { new Vector2(0, 0.5f), new Vector2(0.25f, 0.5f), new Vector2(0.25f, 1), new Vector2(0, 1) }, quad.uv);
 		EngineHost.RunFrames(5, FRAME);
 		Assert.Equal(new[] { new Vector2(0.25f, 0), new Vector2(0.5f, 0), new Vector2(0.5f, 0.5f), new Vector2(0.25f, 0.5f) }, quad.uv);
+		// Past the last frame it loops back to the first.
+		EngineHost.RunFrames(3, FRAME);
+		Assert.Equal(new[] { new Vector2(0, 0.5f), new Vector2(0.25f, 0.5f), new Vector2(0.25f, 1), new Vector2(0, 1) }, quad.uv);
+	}
+
+	[Fact]
+	public void UISpriteAnimate_LoopsASingleSprite()
+	{
+		EngineHost.Reset();
+		int exceptions = 0;
+		Application.logMessageReceived += (condition, stack, type) => { if (type == LogType.Exception) ++exceptions; };
+		GameObject go = new GameObject("anim");
+		go.SetActive(false);
+		Image image = go.AddComponent<Image>();
+		UISpriteAnimate anim = go.AddComponent<UISpriteAnimate>();
+		anim.sprites = new[] { NewSprite(8) };
+		anim.loop = true;
+		anim.fps = 10;
+
+		go.SetActive(true);
+		EngineHost.RunFrames(3, FRAME);
+		Assert.Equal(0, exceptions);
+		Assert.Same(anim.sprites[0], image.sprite);
+	}
+
+	[Fact]
+	public void SceneEffectControl_GrowsOverItsDurationThenHides()
+	{
+		EngineHost.Reset();
+		SceneEffectControl pop = new GameObject("pop").AddComponent<SceneEffectControl>();
+		pop.ModelScale = true;
+		pop.ScaleDurationTime = 0.5f;
+
+		EngineHost.RunFrames(3, FRAME);
+		Assert.Equal(0.64f, pop.transform.localScale.x, 4);
+		Assert.True(pop.gameObject.activeSelf);
+		EngineHost.RunFrames(3, FRAME);
+		Assert.False(pop.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void FxLine_StepsThroughItsPiecesFrameByFrame()
+	{
+		EngineHost.Reset();
+		fx_line_1 line = new GameObject("line").AddComponent<fx_line_1>();
+		foreach (var field in typeof(fx_line_1).GetFields())
+		{
+			GameObject piece = Child(field.Name, line.gameObject);
+			if (field.FieldType == typeof(Transform))
+				field.SetValue(line, piece.transform);
+			else if (field.FieldType == typeof(MeshRenderer))
+				field.SetValue(line, piece.AddComponent<MeshRenderer>());
+		}
+
+		EngineHost.RunFrames(11, FRAME);
+		Assert.Equal(0.4f, line.m_tranline_2.localScale.x);
+		Assert.False(line.m_line_1Render.enabled);
+		EngineHost.RunFrames(7, FRAME);
+		Assert.Equal(-8f, line.m_tranline_3.localPosition.z);
 	}
 
 	[Fact]

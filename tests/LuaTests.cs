@@ -34,6 +34,9 @@ public class LuaTests
             end
             function badStar()
                 return { pcall(star, 1, 5) }
+            end
+            function clamp()
+                return UnityEngine.WrapMode.Clamp
             end");
 
         Assert.Equal(50.0, state.call("star", 1u, 1));
@@ -41,6 +44,7 @@ public class LuaTests
         Assert.Equal(false, result[0]);
         Assert.Contains("test:3:", (string)result[1]);
         Assert.Equal(100.0, state.call("star", 1u, 2));
+        Assert.Equal(1.0, state.call("clamp"));
     }
 
     [Fact]

@@ -59,7 +59,7 @@ public class EffectMotionGhost : MonoBehaviour, IMoveEffect
                     // Each ghost gets its own material copy so fading one ghost's alpha does not
                     // change the others.
                     mr.materials = new Material[] { Instantiate(m_ghostMaterial) as Material };
-                    InitMotionGhost(go, m_skinnedMeshRenderers[i].transform.position, m_skinnedMeshRenderers[i].transform.rotation);
+                    InitMotionGhost(go, m_skinnedMeshRenderers[i].transform.position, m_skinnedMeshRenderers[i].transform.rotation).m_bakedMesh = mesh;
                 }
             if (m_meshFilters != null)
                 for (int i = 0; i < m_meshFilters.Length; i++)
@@ -78,9 +78,12 @@ public class EffectMotionGhost : MonoBehaviour, IMoveEffect
 
                     if (!bFind)
                     {
-                        // Instantiating the whole GameObject also copies its children and scripts,
-                        // not just the mesh.
-                        GameObject go = Instantiate(m_meshFilters[i].gameObject);
+                        // The ghost copies only the mesh, its materials and scale, not the object's
+                        // children or scripts.
+                        GameObject go = new GameObject();
+                        go.AddComponent<MeshFilter>().sharedMesh = m_meshFilters[i].sharedMesh;
+                        go.AddComponent<MeshRenderer>().sharedMaterials = m_meshFilters[i].GetComponent<Renderer>().sharedMaterials;
+                        go.transform.localScale = m_meshFilters[i].transform.localScale;
                         InitMotionGhost(go, m_meshFilters[i].transform.position, m_meshFilters[i].transform.rotation);
                     }
                 }
@@ -109,7 +112,7 @@ public class EffectMotionGhost : MonoBehaviour, IMoveEffect
         for (int i = 0; i < m_deleteGhostList.Count; i++)
         {
             EffectMotionGhostData ghostData = m_deleteGhostList[i];
-            DestroyImmediate(ghostData.m_ghost);
+            ghostData.DestroyGhost();
 
             m_ghostList.Remove(ghostData);
         }
@@ -117,7 +120,7 @@ public class EffectMotionGhost : MonoBehaviour, IMoveEffect
     }
 
     //初始化残影
-    void InitMotionGhost(GameObject ghost, Vector3 position, Quaternion rotation)
+    EffectMotionGhostData InitMotionGhost(GameObject ghost, Vector3 position, Quaternion rotation)
     {
         // Ghosts are put on the Default layer whatever layer the source object is on.
         ghost.layer = LayerMask.NameToLayer("Default");
@@ -127,6 +130,7 @@ public class EffectMotionGhost : MonoBehaviour, IMoveEffect
         ghost.transform.position = position;
         ghost.transform.rotation = rotation;
         m_ghostList.Add(gm);
+        return gm;
     }
 
     public void EffectStart()
@@ -148,7 +152,7 @@ public class EffectMotionGhost : MonoBehaviour, IMoveEffect
         // Stopping destroys all live ghosts at once instead of letting them fade.
         for(int i=0; i<m_ghostList.Count; i++)
         {
-            DestroyImmediate(m_ghostList[i].m_ghost);
+            m_ghostList[i].DestroyGhost();
         }
         m_ghostList.Clear();
         m_bStart = false;
@@ -163,9 +167,11 @@ public class EffectMotionGhostData
     public float m_startTime;			        //残影生成时间
     public float m_lifeCycle;			        //残影生存周期
     public bool m_isDestroy;				    //残影是否销毁
+    public Mesh m_bakedMesh;				    //烘焙出的网格,随残影销毁
 
     public bool m_isUseDefaultColor;			//是否默认颜色
     private List<Material> m_materialList;	    //处理材质
+    private List<float> m_alphaList;	        //材质初始透明度
 
     /// <summary>
     /// The _RimColor tint goes on every material of the first Renderer found under the ghost.
@@ -180,11 +186,13 @@ public class EffectMotionGhostData
         m_isUseDefaultColor = isUseDefaultColor;
 
         m_materialList = new List<Material>();
+        m_alphaList = new List<float>();
         Renderer r = ghost.GetComponentInChildren<Renderer>();
         for (int i = 0; i < r.materials.Length; i++)
         {
             r.materials[i].SetColor("_RimColor", m_ghostColor);	//设置颜色
             m_materialList.Add(r.materials[i]);
+            m_alphaList.Add(m_isUseDefaultColor ? r.materials[i].color.a : m_ghostColor.a);
         }
     }
 
@@ -207,9 +215,7 @@ public class EffectMotionGhostData
                 if (m_isUseDefaultColor)
                 {
                     Color color = material.color;
-                    // The alpha is multiplied again every frame, so it falls faster than linearly:
-                    // it is scaled by the product of all factors so far.
-                    color.a *= scale;
+                    color.a = m_alphaList[i] * scale;
                     material.color = color;
                 }
                 else
@@ -217,11 +223,21 @@ public class EffectMotionGhostData
                     if(material.HasProperty("_RimColor"))
                     {
                         Color rimColor = material.GetColor("_RimColor");
-                        rimColor.a *= scale;
+                        rimColor.a = m_alphaList[i] * scale;
                         material.SetColor("_RimColor", rimColor);
                     }
                 }
             }
         }
+    }
+
+    //销毁残影,连同它自有的材质和烘焙网格
+    public void DestroyGhost()
+    {
+        for (int i = 0; i < m_materialList.Count; i++)
+            Object.DestroyImmediate(m_materialList[i]);
+        if (m_bakedMesh != null)
+            Object.DestroyImmediate(m_bakedMesh);
+        Object.DestroyImmediate(m_ghost);
     }
 }

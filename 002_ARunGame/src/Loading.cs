@@ -56,6 +56,11 @@ public class Loading : MonoBehaviour
             Application.logMessageReceived += Application_logMessageReceived;
     }
 
+    private void OnDestroy()
+    {
+        Application.logMessageReceived -= Application_logMessageReceived;
+    }
+
     private void Application_logMessageReceived(string condition, string stackTrace, LogType type)
     {
         if (type == LogType.Exception || type == LogType.Error)

@@ -9,7 +9,7 @@ public class Lua_UnityEngine_WrapMode : LuaObject
         getEnumTable(l, "UnityEngine.WrapMode");
         addMember(l, 0, "Default");
         addMember(l, 1, "Once");
-        addMember(l, 1, "Once");
+        addMember(l, 1, "Clamp");
         addMember(l, 2, "Loop");
         addMember(l, 4, "PingPong");
         addMember(l, 8, "ClampForever");

@@ -23,11 +23,10 @@ public class SceneEffectControl : MonoBehaviour
         }
         m_fCurrentTime += Time.deltaTime;
 
-        // The lerp factor is raw seconds, not seconds over ScaleDurationTime, so full size is
-        // reached after one second.
+        // The lerp factor is the elapsed share of ScaleDurationTime, so full size is reached at its end.
         if (ModelScale && m_fCurrentTime <= ScaleDurationTime)
         {
-            m_Targettran.localScale = Vector3.Lerp(new Vector3(0.1f, 0.1f, 0.1f), Vector3.one, m_fCurrentTime );
+            m_Targettran.localScale = Vector3.Lerp(new Vector3(0.1f, 0.1f, 0.1f), Vector3.one, m_fCurrentTime / ScaleDurationTime);
             // This check only succeeds when the time lands exactly on ScaleDurationTime; otherwise
             // the else branch hides the object on the next frame.
             if (m_fCurrentTime >= ScaleDurationTime)

@@ -83,10 +83,10 @@ public class SpriteAnimate : MonoBehaviour {
 			// Subtracting one step instead of zeroing keeps the leftover time, so the rate holds
 			// under uneven frame times.
 			m_fTimer -= t;
-			SetUV(++m_iFrame);
-			if (m_iFrame == frameCount - 1) {
+			if (++m_iFrame == frameCount) {
 				m_iFrame = 0;
 			}
+			SetUV(m_iFrame);
 		}
 	}
 

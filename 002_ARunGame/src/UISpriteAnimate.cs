@@ -44,10 +44,10 @@ public class UISpriteAnimate : MonoBehaviour {
 	public void StartAnimate() {
 		m_bAnimate = true;
 		m_fTime = Time.time;
-		// Frame 0 shows at once, so the first tick shows frame 1.
+		// Frame 0 shows at once, so the first tick shows frame 1 (frame 0 again with one sprite).
 		m_image.sprite = sprites[0];
 		m_image.SetNativeSize();
-		m_iIndex = 1;
+		m_iIndex = 1 % sprites.Length;
 	}
 
 	void OnEnable() {

@@ -2,13 +2,13 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Sets the starting scale, position and visibility of each line piece. Start picks one branch
-/// based on iCount.
+/// Sets the scale, position and visibility of each line piece, step by step. Start picks one branch
+/// based on iCount each frame.
 /// </summary>
 public class fx_line_1 : MonoBehaviour
 {
     /// <summary>
-    /// Starts at 0, which selects the first branch in Start.
+    /// The frame count since Start, from 0, which selects the first branch.
     /// </summary>
     private int iCount = 0;
     public Transform m_tran1;
@@ -30,11 +30,13 @@ public class fx_line_1 : MonoBehaviour
     public AnimationCurve m_aniCurve;
 
     /// <summary>
-    /// As a coroutine, Start runs once per component lifetime. It applies a single branch and ends
-    /// after yielding one frame.
+    /// As a coroutine, Start runs once per component lifetime. It applies one branch a frame and ends
+    /// after the last one.
     /// </summary>
     IEnumerator Start ()
     {
+        for (; iCount <= 17; ++iCount)
+        {
         if (0 == iCount)
         {
             // The negative y scale mirrors this piece along its local y axis.
@@ -90,5 +92,6 @@ public class fx_line_1 : MonoBehaviour
         }
 
         yield return null;
+        }
     }
 }

@@ -12,9 +12,9 @@ namespace ARunGame {
         /// </summary>
         public string GetString(int languageID) {
             if (m_Words == null || languageID >= m_Words.Length) {
-                // This lookup runs before logging, so an id missing from LanguageIDToLanguage
-                // throws here instead of reaching the fallback.
-                var language =  StaticDataManager.LanguageIDToLanguage[languageID];
+                // An id missing from LanguageIDToLanguage logs an empty language.
+                string language;
+                StaticDataManager.LanguageIDToLanguage.TryGetValue(languageID, out language);
 				Debuger.LogError("language data error! languageid = " + language + "-" + GetKey());                
 				return GetKey().ToString();
             }
