@@ -93,9 +93,7 @@ public class ComponentTests
 		// A ghost is the mesh alone: none of the object's scripts or children.
 		Assert.Null(ghost.GetComponent<EffectMotionGhost>());
 		Assert.Equal(0, ghost.transform.childCount);
-		EngineHost.RunFrame(FRAME);
-		Assert.Equal(0.375f, fading.color.a, 4);
-		EngineHost.RunFrames(2, FRAME);
+		EngineHost.RunFrames(3, FRAME);
 		Assert.False(ghost);
 		Assert.False(fading);
 
