@@ -299,7 +299,7 @@ namespace ARunGame
 			float coe = playerControl.GetClearingGold () * 0.0001f;
 			
 			// Gold bonus is scaled by 0.0001, e.g. 15000 turns 200 base gold into 300.
-			return (uint)((uint)(gold * coe));
+			return (uint)(gold * coe);
 		}
 
 		private void OnInfinityOver()
@@ -400,7 +400,7 @@ namespace ARunGame
 				InitGuide();
 
 				SingleSceneData data = StaticDataManager.instance.sceneData.GetValue(m_dwSceneID);
-				GameObject idGo = UnityEngine.Object.Instantiate(AssetsManager.instance.LoadAsset<UnityEngine.GameObject>(data.IDTipResource)) as GameObject;
+				GameObject idGo = UnityEngine.Object.Instantiate(AssetsManager.instance.LoadAsset<UnityEngine.GameObject>(data.IDTipResource));
 				idGo.transform.position = MainScene.START_POS;
 				ISceneNumTipHelper helperNumText = idGo.GetComponent<ISceneNumTipHelper>();
 				helperNumText.ChangeNum(data.TipNum);

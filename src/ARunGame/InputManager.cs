@@ -87,7 +87,7 @@ namespace ARunGame
 			if (m_bInited) return;
 			m_bInited = true;
 			// Created once and kept across scene loads.
-			m_objInputModule = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("InputModule/InputModule_Btn")) as GameObject;
+			m_objInputModule = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("InputModule/InputModule_Btn"));
 			UnityEngine.Object.DontDestroyOnLoad (m_objInputModule);
 		}
 		

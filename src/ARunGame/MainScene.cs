@@ -147,7 +147,7 @@ namespace ARunGame
 			SetSelectedLightState(m_cCharGameObjectControl.GetCharHelper(m_lstCharacterIDs[m_iSelectedIndex]), true);
 			if (!PlayerManager.instance.pGuide.CheckGuideState(eGameGuideEntrance.eGameGuideEntrance_FirstEnterGame))
 			{
-				LuaManagerHelper.instance.CallLuaFunc.Invoke("GuideEnter", new object[]{1});
+				LuaManagerHelper.instance.CallLuaFunc("GuideEnter", 1);
 			}
 			else
 			{
@@ -231,7 +231,7 @@ namespace ARunGame
 
 		    SoundManager.instance.PlaySound(90402);
 
-            UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc.Invoke("GetEventHandleID", new object[] { "OnMainSceneMoveStart" })));
+            UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetEventHandleID", "OnMainSceneMoveStart")));
 			
 			if (m_lstCharacterIDs[m_iSelectedIndex] != 0)
 			{
@@ -262,7 +262,7 @@ namespace ARunGame
 
 				m_bMoving = false;
 
-				UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc.Invoke("GetEventHandleID", new object[] { "OnMainSceneMoveOver" })));
+				UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetEventHandleID", "OnMainSceneMoveOver")));
 			});
 		}
 
@@ -287,7 +287,7 @@ namespace ARunGame
 
 		    SoundManager.instance.PlaySound(90402);
 
-            UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc.Invoke("GetEventHandleID", new object[] { "OnMainSceneMoveStart" })));
+            UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetEventHandleID", "OnMainSceneMoveStart")));
 
 			if (m_lstCharacterIDs[m_iSelectedIndex] != 0)
 			{
@@ -317,7 +317,7 @@ namespace ARunGame
 				SetSelectCharacter();
 				m_bMoving = false;
 
-				UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc.Invoke("GetEventHandleID", new object[] { "OnMainSceneMoveOver" })));
+				UIEventHandle.instance.CallEvent(Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetEventHandleID", "OnMainSceneMoveOver")));
 			});
 		}
 
@@ -350,7 +350,7 @@ namespace ARunGame
 			
 			Timer.instance.CreateTimer()
 			.DoDirectly(f =>{
-				eff = GameObject.Instantiate(AssetsManager.instance.LoadAsset<GameObject>(80601), cTrans.position, Quaternion.identity) as GameObject;
+				eff = GameObject.Instantiate(AssetsManager.instance.LoadAsset<GameObject>(80601), cTrans.position, Quaternion.identity);
 				animate.Stop();
 				animate["StartRun"].enabled = true;
 				animate["StartRun"].weight = 1;
@@ -429,7 +429,7 @@ namespace ARunGame
 					opEffed = true;
 					if(m_cCharGameObjectControl.GetCharHelper(m_lstCharacterIDs[m_iSelectedIndex]).openEffectID != 0)
 					{
-						GameObject effectObj = GameObject.Instantiate(AssetsManager.instance.LoadAsset<GameObject>(m_cCharGameObjectControl.GetCharHelper(m_lstCharacterIDs[m_iSelectedIndex]).openEffectID), m_cCharGameObjectControl.GetCharObject(m_lstCharacterIDs[m_iSelectedIndex]).transform.position, Quaternion.identity) as GameObject;
+						GameObject effectObj = GameObject.Instantiate(AssetsManager.instance.LoadAsset<GameObject>(m_cCharGameObjectControl.GetCharHelper(m_lstCharacterIDs[m_iSelectedIndex]).openEffectID), m_cCharGameObjectControl.GetCharObject(m_lstCharacterIDs[m_iSelectedIndex]).transform.position, Quaternion.identity);
 						GameObject.Destroy(effectObj, m_cCharGameObjectControl.GetCharHelper(m_lstCharacterIDs[m_iSelectedIndex]).openEffectDuration);
 					}
 					animate.Play("ReadyRun");
