@@ -228,12 +228,12 @@ namespace ARunGame
 			uint gainedGold = CaculateGold(totalScore);
 			
 			SingleSceneData data = StaticDataManager.instance.sceneData.GetValue(m_dwSceneID);
-			// Star count maps onto eSceneType starting at 3, so three stars equals
-			// eSceneType_ThreeStars; the "- 3" below reverses this.
-			eSceneType passState = (eSceneType)(3 + GetStarCount());
+			// Star count maps onto eSceneType starting at eSceneType_Pass, so three stars equals
+			// eSceneType_ThreeStars; subtracting eSceneType_Pass below reverses this.
+			eSceneType passState = (eSceneType)((int)eSceneType.eSceneType_Pass + GetStarCount());
 			
 			Dictionary<string, object> starProps = new Dictionary<string, object>();
-			starProps.Add("StarCount", ((int)passState - 3).ToString());
+			starProps.Add("StarCount", ((int)passState - (int)eSceneType.eSceneType_Pass).ToString());
 			TalkingDataHelper.instance.talkingData.OnEvent(string.Format("ScenePassStarCount_{0}", m_dwSceneID), starProps);
 
 			bool isFirst = passState == eSceneType.eSceneType_ThreeStars;
@@ -244,14 +244,14 @@ namespace ARunGame
 
 			GameDrop drop = (GameDrop)LuaManagerHelper.instance.CallLuaFunc("SceneDrop",
 			                                                                         m_dwSceneID,
-			                                                                         (int)passState - 3,
+			                                                                         (int)passState - (int)eSceneType.eSceneType_Pass,
 			                                                                         isFirst,
 			                                                                         gainedGold);
 
 			ProcessDrop(drop);
 
 			uint starCountCache = Convert.ToUInt32(LuaManagerHelper.instance.CallLuaFunc("GetCacheDataID", "SceneStarCount"));
-			int passCount = (int)passState - 3;
+			int passCount = (int)passState - (int)eSceneType.eSceneType_Pass;
 			UICachedData.instance.SetValue(starCountCache, passCount);
 			
 			// Dispose nulls playerControl and the other controllers, so every score and gold value

@@ -147,7 +147,7 @@ namespace ARunGame
 			SetSelectedLightState(m_cCharGameObjectControl.GetCharHelper(m_lstCharacterIDs[m_iSelectedIndex]), true);
 			if (!PlayerManager.instance.pGuide.CheckGuideState(eGameGuideEntrance.eGameGuideEntrance_FirstEnterGame))
 			{
-				LuaManagerHelper.instance.CallLuaFunc("GuideEnter", 1);
+				LuaManagerHelper.instance.CallLuaFunc("GuideEnter", (int)eGameGuideEntrance.eGameGuideEntrance_FirstEnterGame);
 			}
 			else
 			{
