@@ -49,13 +49,13 @@ namespace ARunGame
             this.InitValue();
             for (int i = 0; i < attData.Length; i++)
             {
-                uint value = attData[i];
-                if (value == 0)
+                uint attributeID = attData[i];
+                if (attributeID == 0)
                 {
                     continue;
                 }
 
-                SingleAttribute attribute = StaticDataManager.instance.attributesData.GetValue(value);
+                SingleAttribute attribute = StaticDataManager.instance.attributesData.GetValue(attributeID);
 
                 // Attribute types not listed here are ignored.
                 switch (attribute.AttributeType)

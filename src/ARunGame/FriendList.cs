@@ -51,10 +51,10 @@ namespace ARunGame
 
         public bool DeleteFriend(string name)
         {
-            var count = CheckFriend(name);
-            if (count == -1)
+            var index = CheckFriend(name);
+            if (index == -1)
                 return false;
-            m_lstFriends.RemoveAt(count);
+            m_lstFriends.RemoveAt(index);
             Sort();
             PlayerManager.instance.SaveFile();
             return true;

@@ -17,7 +17,7 @@ namespace ARunGame
     #region GridBreakAble
     public class GridBreakAble : GridTargetAble
     {
-        private uint m_byGroup = 0;
+        private uint m_dwGroup = 0;
         private byte m_byTriggerCount = 0;
 
 
@@ -28,12 +28,12 @@ namespace ARunGame
 
         public uint GetGroup()
         {
-            return m_byGroup;
+            return m_dwGroup;
         }
 
         public void SetGroup(byte group)
         {
-            m_byGroup = group;
+            m_dwGroup = group;
         }
 
         public byte GetTriggerCount()

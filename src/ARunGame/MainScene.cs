@@ -108,9 +108,9 @@ namespace ARunGame
 					continue;
 				}
 
-				GameObject tempObj = InitCharacterModel(m_lstCharacterIDs[i], m_cMainHelper.transform);
-				CharacterControlHelper helper = tempObj.GetComponent<CharacterControlHelper>();
-				tempObj.SetActive(false);
+				GameObject characterObj = InitCharacterModel(m_lstCharacterIDs[i], m_cMainHelper.transform);
+				CharacterControlHelper helper = characterObj.GetComponent<CharacterControlHelper>();
+				characterObj.SetActive(false);
 				helper.FlyPartAnimate.gameObject.SetActive(false);
 				SetSelectedLightState(helper, false);
 				SetRunLightState(helper, false);

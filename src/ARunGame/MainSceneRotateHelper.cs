@@ -21,30 +21,30 @@ namespace ARunGame
 			if(t > 1)
 				return GetPosition(forwardLines[forwardLines.Length - 1], forwardLines[forwardLines.Length - 1].m_fTotalDistance);
 			
-			float dis = 0;
+			float totalDistance = 0;
 			for(int i = 0; i < forwardLines.Length; i++)
-				dis += forwardLines[i].m_fTotalDistance;
+				totalDistance += forwardLines[i].m_fTotalDistance;
 			
-			// Example: curves of length 4 and 6 with t = 0.5 give tmp = 5, which falls 1 unit into
+			// Example: curves of length 4 and 6 with t = 0.5 give distance = 5, which falls 1 unit into
 			// the second curve.
-			float tmp = dis * t;
+			float distance = totalDistance * t;
 			int index = 0;
-			float results = 0;
+			float startDistance = 0;
 			for(int i = 0; i < forwardLines.Length; i++)
 			{
-				// The first curve whose running end reaches tmp holds the point; with >= a point
+				// The first curve whose running end reaches distance holds the point; with >= a point
 				// exactly on a joint stays on the earlier curve.
-				if(results + forwardLines[i].m_fTotalDistance >= tmp)
+				if(startDistance + forwardLines[i].m_fTotalDistance >= distance)
 				{
 					index = i;
 					break;
 				}
-				results += forwardLines[i].m_fTotalDistance;
+				startDistance += forwardLines[i].m_fTotalDistance;
 			}
 			
 			// Turns the whole-path distance into a distance along the chosen curve.
-			tmp -= results;
-			return GetPosition(forwardLines[index], tmp);
+			distance -= startDistance;
+			return GetPosition(forwardLines[index], distance);
 		}
 
 		/// <summary>
@@ -55,33 +55,33 @@ namespace ARunGame
 			if(t > 1)
 				return GetPosition(backwardLines[backwardLines.Length - 1], backwardLines[backwardLines.Length - 1].m_fTotalDistance);
 			
-			float dis = 0;
+			float totalDistance = 0;
 			for(int i = 0; i < backwardLines.Length; i++)
-				dis += backwardLines[i].m_fTotalDistance;
+				totalDistance += backwardLines[i].m_fTotalDistance;
 			
-			float tmp = dis * t;
+			float distance = totalDistance * t;
 			int index = 0;
-			float results = 0;
+			float startDistance = 0;
 			for(int i = 0; i < backwardLines.Length; i++)
 			{
-				if(results + backwardLines[i].m_fTotalDistance >= tmp)
+				if(startDistance + backwardLines[i].m_fTotalDistance >= distance)
 				{
 					index = i;
 					break;
 				}
-				results += backwardLines[i].m_fTotalDistance;
+				startDistance += backwardLines[i].m_fTotalDistance;
 			}
 			
-			tmp -= results;
-			return GetPosition(backwardLines[index], tmp);
+			distance -= startDistance;
+			return GetPosition(backwardLines[index], distance);
 		}
 		
 		/// <summary>
 		/// The second argument is a distance along this one curve, not a 0..1 fraction.
 		/// </summary>
-		private Vector3 GetPosition(BezierLine line, float t)
+		private Vector3 GetPosition(BezierLine line, float distance)
 		{
-			return line.GetCurrentPoint(t).position;
+			return line.GetCurrentPoint(distance).position;
 		}
     }
 }
