@@ -9,16 +9,16 @@ namespace ARunGame
         DropPackageElement m_cDropPackageElement;
         uint[] m_arrPossibility;
 
-        public DropDataElement(uint tittle, uint icon, int bonder, uint description, eShopElementType eType, uint data, uint min, uint max, uint s1, uint s2, uint s3, uint s4)
+        public DropDataElement(uint tittle, uint icon, int bonder, uint description, eShopElementType eType, uint data, uint min, uint max, uint possibility1, uint possibility2, uint possibility3, uint possibility4)
             : base(tittle, icon, bonder, description)
         {
             m_cDropPackageElement = new DropPackageElement(eType, data, min, max);
 
             m_arrPossibility = new uint[4];
-            m_arrPossibility[0] = s1;
-            m_arrPossibility[1] = s2;
-            m_arrPossibility[2] = s3;
-            m_arrPossibility[3] = s4;
+            m_arrPossibility[0] = possibility1;
+            m_arrPossibility[1] = possibility2;
+            m_arrPossibility[2] = possibility3;
+            m_arrPossibility[3] = possibility4;
         }
 
         public DropPackageElement PackageElement

@@ -26,12 +26,12 @@ namespace ARunGame
         /// <summary>
         /// Each add sorts again and saves the whole player file.
         /// </summary>
-        public void AddFriend(SingleRank r)
+        public void AddFriend(SingleRank rank)
         {
             Debug.AssertFormat(GetCount() < 50, "friend count maximum");
             // Names must be unique, since CheckFriend and DeleteFriend match by name only.
-            Debug.AssertFormat(CheckFriend(r.Name) == -1, "already friend");
-            m_lstFriends.Add(r);
+            Debug.AssertFormat(CheckFriend(rank.Name) == -1, "already friend");
+            m_lstFriends.Add(rank);
             Sort();
             PlayerManager.instance.SaveFile();
         }
@@ -88,11 +88,11 @@ namespace ARunGame
             int count = CustomConvert.GetInt32(list);
             for (var i = 0; i < count; ++i)
             {
-                SingleRank r = new SingleRank();
-                r.Init(list);
+                SingleRank rank = new SingleRank();
+                rank.Init(list);
                 // Loading goes through AddFriend, so each friend read checks the limits, sorts and
                 // saves again.
-                AddFriend(r);
+                AddFriend(rank);
             }
         }
 

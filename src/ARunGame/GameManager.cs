@@ -14,10 +14,10 @@ namespace ARunGame
 		public int id;
 		public uint distance;
 		
-		public SceneGuide(int i, uint dis)
+		public SceneGuide(int guideID, uint guideDistance)
 		{
-			id = i;
-			distance = dis;
+			id = guideID;
+			distance = guideDistance;
 		}
 	}
 

@@ -147,16 +147,16 @@ namespace ARunGame
         /// Must be called before ChasePlayerCharacter. It fixes the start time, the start position
         /// and the duration that the easing uses.
         /// </summary>
-        public void SetNeedTime(float f)
+        public void SetNeedTime(float needTime)
         {
             m_fStartTime = Time.time;
-            m_fAllTime = f;
+            m_fAllTime = needTime;
             m_v3StartPos = m_transSelf.position;
         }
 
-        public void SetMagnetState(bool b)
+        public void SetMagnetState(bool isMagnet)
         {
-            m_bIsMagnet = b;
+            m_bIsMagnet = isMagnet;
         }
 
         public bool GetMagnetState()

@@ -97,9 +97,9 @@ namespace ARunGame
 			UnityEngine.Object.Destroy(m_objInputModule);
 		}
 		
-		public void SetXAxis(float f)
+		public void SetXAxis(float target)
 		{
-			m_fXAxisTarget = f;
+			m_fXAxisTarget = target;
 		}
 
 		public float GetXAxis()
@@ -107,9 +107,9 @@ namespace ARunGame
 			return m_fXAxis;
 		}
 
-		public void SetJumpBtn(bool b)
+		public void SetJumpBtn(bool down)
 		{
-			m_bJumpDown = b;
+			m_bJumpDown = down;
 		}
 		
 		public bool GetJumpDown()

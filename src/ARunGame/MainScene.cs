@@ -159,7 +159,7 @@ namespace ARunGame
 			m_bNeedUpdate = true;
 		}
 
-		private void SetSelectedLightState(CharacterControlHelper helper, bool b)
+		private void SetSelectedLightState(CharacterControlHelper helper, bool active)
 		{
 			if (!helper)
 			{
@@ -168,11 +168,11 @@ namespace ARunGame
 
 			for (int i = 0; i < helper.SelectedLights.Length; i ++)
 			{
-				helper.SelectedLights[i].SetActive(b);
+				helper.SelectedLights[i].SetActive(active);
 			}
 		}
 
-		private void SetRunLightState(CharacterControlHelper helper, bool b)
+		private void SetRunLightState(CharacterControlHelper helper, bool active)
 		{
 			if (!helper)
 			{
@@ -181,7 +181,7 @@ namespace ARunGame
 
 			for (int i = 0; i < helper.RunLights.Length; i ++)
 			{
-				helper.RunLights[i].SetActive(b);
+				helper.RunLights[i].SetActive(active);
 			}
 		}
 
