@@ -44,31 +44,31 @@ namespace ARunGame
 			return m_dwExplodeModel;
 		}
 
-		public override void FireAttack(GridTargetAble p, uint attack)
+		public override void FireAttack(GridTargetAble target, uint attack)
 		{
-			Vector3 startPos = p.GetLocalAttackerPoint();
+			Vector3 startPos = target.GetLocalAttackerPoint();
 			Vector3 GoalPos = GameManager.instance.playerControl.GetAttackTargetPos();
 			// Aim ahead of the runner by RunSpeed * 1.5, e.g. speed 10 puts the goal 15 units
 			// further along z.
 			GoalPos = GoalPos + new Vector3(0, 0, GameManager.instance.playerControl.GetRealSpeed() * 1f * 1.5f);
-			GoalPos.y = p.y;
+			GoalPos.y = target.y;
 
 			// Horizontal distance divided by 1, so the shot covers it in one time unit whatever
 			// the range; e.g. 12 units gives speed 12.
 			float speed = Vector3.Distance(startPos, new Vector3(GoalPos.x, startPos.y, GoalPos.z)) / 1f;
 			Vector3 rot = Quaternion.LookRotation(GoalPos - startPos).eulerAngles;
 
-			MonsterBullet_Curve bullet = new MonsterBullet_Curve(p.GetTrans(),
+			MonsterBullet_Curve bullet = new MonsterBullet_Curve(target.GetTrans(),
 			                                                     GetWarningModel(),
 			                                                     GetAttackModel(),
 			                                                     GetExplodeModel(),
-			                                                     p.GetWorldAttackerPoint(),
+			                                                     target.GetWorldAttackerPoint(),
 			                                                     rot,
 			                                                     GoalPos,
 			                                                     speed,
 			                                                     GoalPos.y - startPos.y,
 			                                                     startPos,
-			                                                     p.singleSceneMap.GetCurveSystem());
+			                                                     target.singleSceneMap.GetCurveSystem());
 			bullet.SetAttack(attack);
 			GameManager.instance.bulletControl.FireMonsterBullet(bullet);
 		}

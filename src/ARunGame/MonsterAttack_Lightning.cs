@@ -27,10 +27,10 @@ namespace ARunGame
 			m_dwWarningTimer = timer;
 		}
 
-		public override void FireAttack(GridTargetAble p, uint attack)
+		public override void FireAttack(GridTargetAble target, uint attack)
 		{
 			float time = m_dwWarningTimer * 0.001f;
-			FireBullet(p, m_dwWarningModel, 0, m_dwExplodeModel, Vector3.zero, GetAim(p, time), time, attack);
+			FireBullet(target, m_dwWarningModel, 0, m_dwExplodeModel, Vector3.zero, GetAim(target, time), time, attack);
 		}
 	}
 }

@@ -34,16 +34,16 @@ namespace ARunGame
 			m_dwAttackModel = model;
 		}
 
-		public override void FireAttack(GridTargetAble p, uint attack)
+		public override void FireAttack(GridTargetAble target, uint attack)
 		{
 			float time = m_dwTimer * 0.001f;
-			Vector3 start = p.GetLocalAttackerPoint();
-			Vector3 aim = GetAim(p, time);
+			Vector3 start = target.GetLocalAttackerPoint();
+			Vector3 aim = GetAim(target, time);
 			if (!m_bIsTrace) aim.x = start.x;
 			for (int i = 0; i < m_byCount; ++i)
 			{
 				Vector3 goal = GetGoal(start, aim, i, m_byCount);
-				FireBullet(p, 0, m_dwAttackModel, 0, Quaternion.LookRotation(goal - start).eulerAngles, goal, time, attack);
+				FireBullet(target, 0, m_dwAttackModel, 0, Quaternion.LookRotation(goal - start).eulerAngles, goal, time, attack);
 			}
 		}
 
