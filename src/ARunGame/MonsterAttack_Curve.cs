@@ -47,16 +47,16 @@ namespace ARunGame
 		public override void FireAttack(GridTargetAble target, uint attack)
 		{
 			Vector3 startPos = target.GetLocalAttackerPoint();
-			Vector3 GoalPos = GameManager.instance.playerControl.GetAttackTargetPos();
+			Vector3 goalPos = GameManager.instance.playerControl.GetAttackTargetPos();
 			// Aim ahead of the runner by RunSpeed * 1.5, e.g. speed 10 puts the goal 15 units
 			// further along z.
-			GoalPos = GoalPos + new Vector3(0, 0, GameManager.instance.playerControl.GetRealSpeed() * 1f * 1.5f);
-			GoalPos.y = target.y;
+			goalPos = goalPos + new Vector3(0, 0, GameManager.instance.playerControl.GetRealSpeed() * 1f * 1.5f);
+			goalPos.y = target.y;
 
 			// Horizontal distance divided by 1, so the shot covers it in one time unit whatever
 			// the range; e.g. 12 units gives speed 12.
-			float speed = Vector3.Distance(startPos, new Vector3(GoalPos.x, startPos.y, GoalPos.z)) / 1f;
-			Vector3 rot = Quaternion.LookRotation(GoalPos - startPos).eulerAngles;
+			float speed = Vector3.Distance(startPos, new Vector3(goalPos.x, startPos.y, goalPos.z)) / 1f;
+			Vector3 rot = Quaternion.LookRotation(goalPos - startPos).eulerAngles;
 
 			MonsterBullet_Curve bullet = new MonsterBullet_Curve(target.GetTrans(),
 			                                                     GetWarningModel(),
@@ -64,9 +64,9 @@ namespace ARunGame
 			                                                     GetExplodeModel(),
 			                                                     target.GetWorldAttackerPoint(),
 			                                                     rot,
-			                                                     GoalPos,
+			                                                     goalPos,
 			                                                     speed,
-			                                                     GoalPos.y - startPos.y,
+			                                                     goalPos.y - startPos.y,
 			                                                     startPos,
 			                                                     target.singleSceneMap.GetCurveSystem());
 			bullet.SetAttack(attack);
