@@ -62,9 +62,9 @@ namespace ARunGame
             for (var i = 0; i < count; ++i)
             {
                 int eGType = CustomConvert.GetInt32(list);
-                bool flag = CustomConvert.GetBoolean(list);
+                bool done = CustomConvert.GetBoolean(list);
                 // Add throws on a key seen twice, or on one already put in by InitData.
-                m_dicGuideState.Add((eGameGuideEntrance)eGType, flag);
+                m_dicGuideState.Add((eGameGuideEntrance)eGType, done);
             }
         }
 
