@@ -85,8 +85,7 @@ namespace ARunGame
 				m_objExplode = Spawn(m_dwExplodeModel, m_cLine.GetWorldPos(m_v3GoalPos), Vector3.zero);
 			}
 			Vector3 runner = player.GetAttackTargetPos();
-			bool hit = !m_bHit && Mathf.Abs(runner.x - m_v3GoalPos.x) < HIT_RANGE && Mathf.Abs(runner.z - m_v3GoalPos.z) < HIT_RANGE && runner.y - m_v3GoalPos.y < HIT_HEIGHT;
-			if (hit)
+			if (!m_bHit && Mathf.Abs(runner.x - m_v3GoalPos.x) < HIT_RANGE && Mathf.Abs(runner.z - m_v3GoalPos.z) < HIT_RANGE && runner.y - m_v3GoalPos.y < HIT_HEIGHT)
 			{
 				m_bHit = true;
 				player.OnBulletHit(m_dwAttack);
