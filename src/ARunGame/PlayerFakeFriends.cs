@@ -27,8 +27,7 @@ namespace ARunGame
         /// </summary>
         public FriendList GetFriendList()
         {
-            var time = DateTime.Now - m_dtRefreshTime;
-            if (time.TotalHours >= 1)
+            if ((DateTime.Now - m_dtRefreshTime).TotalHours >= 1)
             {
                 LuaManagerHelper.instance.CallLuaFunc.Invoke("RandomFriendScoreChange", m_friendList);
                 m_dtRefreshTime = DateTime.Now;

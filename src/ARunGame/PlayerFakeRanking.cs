@@ -29,8 +29,7 @@ namespace ARunGame
         /// </summary>
         public RankList GetRankList()
         {
-            var time = DateTime.Now - m_dtRefreshTime;
-            if (time.TotalHours >= 1)
+            if ((DateTime.Now - m_dtRefreshTime).TotalHours >= 1)
             {
                 LuaManagerHelper.instance.CallLuaFunc.Invoke("RandomScoreChange", m_rankList);
                 m_dtRefreshTime = DateTime.Now;
