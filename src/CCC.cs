@@ -47,7 +47,7 @@ public class CCC : MonoBehaviour
         }
         float autoY = 0;
         int n = 0;
-        float temp = 0;
+        float velocity = 0;
         float currMax = 0;
         int state = 0;
         for(;n < m_lstPosints.Count;++n)
@@ -84,13 +84,13 @@ public class CCC : MonoBehaviour
             }
             if(state == 1)
             {
-                // temp holds SmoothDamp's velocity between samples; falling uses the quicker 0.1
+                // velocity carries SmoothDamp's speed between samples; falling uses the quicker 0.1
                 // smoothing time.
-                autoY = Mathf.SmoothDamp(autoY, currMax, ref temp, 0.2f);
+                autoY = Mathf.SmoothDamp(autoY, currMax, ref velocity, 0.2f);
             }
             else if(state == 2)
             {
-                autoY = Mathf.SmoothDamp(autoY, currMax, ref temp, 0.1f);
+                autoY = Mathf.SmoothDamp(autoY, currMax, ref velocity, 0.1f);
             }
             m_lstCameraPoints.Add(new Vector3(0, autoY, m_lstPosints[n].z));
         }
