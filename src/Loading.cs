@@ -189,16 +189,16 @@ public class Loading : MonoBehaviour
         ObjectPoolManager.instance.CacheObject((uint)eResourceID.eSpecialGroupObject3, 5, 20, 5, uint.MaxValue);
 
         //缓存格子地面法术特效物件
-        uint[] m_arrLeftMidIDs = StaticDataManager.instance.midBuildingData.GetLeftBuildings();
-        for (int i = 0; i < m_arrLeftMidIDs.Length; ++i)
+        uint[] leftMidIDs = StaticDataManager.instance.midBuildingData.GetLeftBuildings();
+        for (int i = 0; i < leftMidIDs.Length; ++i)
         {
-            SingleMidBuildingData cBuilding = StaticDataManager.instance.midBuildingData.GetValue(m_arrLeftMidIDs[i]);
+            SingleMidBuildingData cBuilding = StaticDataManager.instance.midBuildingData.GetValue(leftMidIDs[i]);
             ObjectPoolManager.instance.CacheObject(cBuilding.ResourceID, 5, 50, 5, 10000);
         }
-        uint[] m_arrRightMidIDs = StaticDataManager.instance.midBuildingData.GetRightBuildings();
-        for (int i = 0; i < m_arrRightMidIDs.Length; ++i)
+        uint[] rightMidIDs = StaticDataManager.instance.midBuildingData.GetRightBuildings();
+        for (int i = 0; i < rightMidIDs.Length; ++i)
         {
-            SingleMidBuildingData cBuilding = StaticDataManager.instance.midBuildingData.GetValue(m_arrRightMidIDs[i]);
+            SingleMidBuildingData cBuilding = StaticDataManager.instance.midBuildingData.GetValue(rightMidIDs[i]);
             ObjectPoolManager.instance.CacheObject(cBuilding.ResourceID, 5, 50, 5, 10000);
         }
 
@@ -259,9 +259,9 @@ public class Loading : MonoBehaviour
     {
         if (!ContentParent || !LogText)
             return;
-        Text Temp = Instantiate(LogText);
-        Temp.rectTransform.SetParent(ContentParent);
-        Temp.gameObject.SetActive(true);
-        Temp.text = text;
+        Text logLine = Instantiate(LogText);
+        logLine.rectTransform.SetParent(ContentParent);
+        logLine.gameObject.SetActive(true);
+        logLine.text = text;
     }
 }
