@@ -36,9 +36,9 @@ public class MeshBakerManager
 
     private void OnLateUpdate()
     {
-        foreach (KeyValuePair<int, SingleMeshBaker> Temp in m_dicMeshBaker)
+        foreach (KeyValuePair<int, SingleMeshBaker> pair in m_dicMeshBaker)
         {
-            Temp.Value.OnLateUpdate();
+            pair.Value.OnLateUpdate();
         }
     }
 
@@ -48,8 +48,7 @@ public class MeshBakerManager
         // texture results come from.
         if (!m_dicMeshBaker.ContainsKey(id))
         {
-            SingleMeshBaker temp = new SingleMeshBaker(id, needMove, go.GetComponent<Renderer>());
-            m_dicMeshBaker.Add(id, temp);
+            m_dicMeshBaker.Add(id, new SingleMeshBaker(id, needMove, go.GetComponent<Renderer>()));
         }
         m_dicMeshBaker[id].Add(go);
     }
