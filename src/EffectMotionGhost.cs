@@ -164,7 +164,7 @@ public class EffectMotionGhostData
 {
     public GameObject m_ghost;		            //残影
     public Color m_ghostColor;		            //残影颜色
-    public float m_startTime;			        //残影生成时间
+    public float m_elapsedTime;			        //残影已存在的时间
     public float m_lifeCycle;			        //残影生存周期
     public bool m_isDestroy;				    //残影是否销毁
     public Mesh m_bakedMesh;				    //烘焙出的网格,随残影销毁
@@ -180,7 +180,7 @@ public class EffectMotionGhostData
     {
         m_ghost = ghost;
         m_ghostColor = color;
-        m_startTime = 0;
+        m_elapsedTime = 0;
         m_lifeCycle = lifeCycle;
         m_isDestroy = false;
         m_isUseDefaultColor = isUseDefaultColor;
@@ -198,15 +198,15 @@ public class EffectMotionGhostData
 
     public void UpdateGhost()
     {
-        // m_startTime holds elapsed age, not a start timestamp; it grows by frame time from zero.
-        m_startTime += Time.deltaTime;
-        if (m_startTime > m_lifeCycle)
+        // The ghost's age grows by frame time from zero.
+        m_elapsedTime += Time.deltaTime;
+        if (m_elapsedTime > m_lifeCycle)
         {
             m_isDestroy = true;
         }
         else
         {
-            float leftTime = m_lifeCycle - m_startTime;
+            float leftTime = m_lifeCycle - m_elapsedTime;
             // Fade factor from 1 down to 0, e.g. age 0.1 of 0.4 gives 0.75.
             float scale = leftTime / m_lifeCycle;
             for (int i = 0; i < m_materialList.Count; i++)	//修改残影透明度
