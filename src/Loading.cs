@@ -70,8 +70,8 @@ public class Loading : MonoBehaviour
     private void SetLoadingText(float f)
     {
         // Truncates the fraction into a whole percent, e.g. 0.999 shows 99%.
-        int i = (int)(f * 100);
-        firstLoadingText.text = string.Format("{0}%", i);
+        int percent = (int)(f * 100);
+        firstLoadingText.text = string.Format("{0}%", percent);
     }
 
     /// <summary>
