@@ -14,9 +14,8 @@ using SLua;
    ARunGame.ResourcesData self=(ARunGame.ResourcesData)checkSelf(l);
    uint v;
    checkType(l,2,out v);
-   // The cast selects the base StaticDataBase lookup, which takes a uint key; a negative Lua
-   // number fails at checkType before this line.
-   var ret=((U3DTools.StaticData.StaticDataBase<uint,ARunGame.SingleResourceData>)self).GetValue(v);
+   // GetValue takes a uint key; a negative Lua number fails at checkType before this line.
+   var ret=self.GetValue(v);
    pushValue(l,true);
    pushValue(l,ret);
    return 2;
