@@ -49,9 +49,7 @@ internal class Lua_ARunGame_ActiveTaskStateBase : LuaObject
         {
             ARunGame.ActiveTaskStateBase self = (ARunGame.ActiveTaskStateBase)checkSelf(l);
             pushValue(l, true);
-            // Boxing the enum lets pushValue send it through its object path instead of as a plain
-            // number.
-            pushValue(l, (object)self.TaskState);
+            pushValue(l, self.TaskState);
             return 2;
         }
         catch (Exception e)
