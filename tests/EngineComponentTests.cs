@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// First-commit components driven through frames on the engine stand-in.
+// Components driven through frames on the engine stand-in.
 public class EngineComponentTests
 {
 	// Receives the message ClickOrTapToExplode broadcasts before it destroys its object.
