@@ -40,7 +40,7 @@ public class ComponentTests
 		effect.duration = 1f;
 		int overs = 0;
 
-		((IModelScanEffect)effect).StartEffect(() => overs++);
+		effect.StartEffect(() => overs++);
 		EngineHost.RunFrames(5, FRAME);
 		Assert.Equal(0.5f, shared.GetFloat("_BlendAmount"), 4);
 		Assert.Equal(0, overs);
@@ -98,7 +98,7 @@ public class ComponentTests
 		Assert.False(fading);
 
 		Assert.NotNull(GameObject.Find("New Game Object"));
-		((IMoveEffect)effect).EffectStop();
+		effect.EffectStop();
 		Assert.Null(GameObject.Find("New Game Object"));
 		EngineHost.RunFrames(5, FRAME);
 		Assert.Null(GameObject.Find("New Game Object"));
