@@ -29,7 +29,7 @@ namespace ARunGame
         {
             if ((DateTime.Now - m_dtRefreshTime).TotalHours >= 1)
             {
-                LuaManagerHelper.instance.CallLuaFunc.Invoke("RandomFriendScoreChange", m_friendList);
+                LuaManagerHelper.instance.CallLuaFunc("RandomFriendScoreChange", m_friendList);
                 m_dtRefreshTime = DateTime.Now;
                 PlayerManager.instance.SaveFile();
             }

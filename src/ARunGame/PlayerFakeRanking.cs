@@ -20,7 +20,7 @@ namespace ARunGame
         public void InitData()
         {
             m_dtRefreshTime = DateTime.Now;
-            m_rankList = (RankList)LuaManagerHelper.instance.CallLuaFunc.Invoke("GetInitialRanking");
+            m_rankList = (RankList)LuaManagerHelper.instance.CallLuaFunc("GetInitialRanking");
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace ARunGame
         {
             if ((DateTime.Now - m_dtRefreshTime).TotalHours >= 1)
             {
-                LuaManagerHelper.instance.CallLuaFunc.Invoke("RandomScoreChange", m_rankList);
+                LuaManagerHelper.instance.CallLuaFunc("RandomScoreChange", m_rankList);
                 m_dtRefreshTime = DateTime.Now;
                 PlayerManager.instance.SaveFile();
             }
